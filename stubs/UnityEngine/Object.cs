@@ -1,0 +1,113 @@
+// Stand-in for UnityEngine.Object (Unity 4.6): names, Unity's null for destroyed objects,
+// Instantiate, FindObjectOfType, DestroyImmediate and DontDestroyOnLoad.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        internal bool destroyed;
+
+        string objectName;
+
+        public virtual string name
+        {
+            get { return objectName; }
+            set { objectName = value; }
+        }
+
+        public static implicit operator bool(Object o)
+        {
+            return !IsNull(o);
+        }
+
+        static bool IsNull(Object o)
+        {
+            return ReferenceEquals(o, null) || o.destroyed;
+        }
+
+        public static bool operator ==(Object a, Object b)
+        {
+            bool an = IsNull(a), bn = IsNull(b);
+            if (an || bn) return an && bn;
+            return ReferenceEquals(a, b);
+        }
+
+        public static bool operator !=(Object a, Object b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object other)
+        {
+            return other is Object o ? this == o : other == null && IsNull(this);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return name + " (" + GetType().Name + ")";
+        }
+
+        /// <summary>Clones a GameObject with its children and components, or a component's whole object.</summary>
+        public static Object Instantiate(Object original)
+        {
+            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
+            if (source == null) return original == null ? null : (Object)original.MemberwiseClone();
+            var map = new Dictionary<object, object>();
+            GameObject clone = source.CloneTree(null, map);
+            foreach (var pair in map)
+                if (pair.Key is Component from) CopyFields(from, (Component)pair.Value, map);
+            clone.name = source.name + "(Clone)";
+            clone.transform.position = source.transform.position;
+            clone.transform.rotation = source.transform.rotation;
+            clone.EnterScene();
+            return original is GameObject ? clone : (Object)map[original];
+        }
+
+        static void CopyFields(Component from, Component to, Dictionary<object, object> map)
+        {
+            for (Type t = from.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    object value = f.GetValue(from);
+                    if (value != null && map.TryGetValue(value, out object mapped)) value = mapped;
+                    f.SetValue(to, value);
+                }
+        }
+
+        public static Object FindObjectOfType(Type type)
+        {
+            foreach (GameObject go in Scene.AllObjects())
+                if (go.activeInHierarchy)
+                    foreach (Component c in go.components)
+                        if (type.IsInstanceOfType(c) && !c.destroyed) return c;
+            return null;
+        }
+
+        public static void Destroy(Object obj)
+        {
+            DestroyImmediate(obj);
+        }
+
+        public static void DestroyImmediate(Object obj)
+        {
+            if (IsNull(obj)) return;
+            if (obj is GameObject go) go.DestroyTree();
+            else if (obj is Component c) c.gameObject.RemoveComponent(c);
+            else obj.destroyed = true;
+        }
+
+        public static void DontDestroyOnLoad(Object obj)
+        {
+            GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
+            if (go != null) go.transform.root.gameObject.keepOnLoad = true;
+        }
+    }
+}
