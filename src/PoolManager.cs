@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using _Scripts.Util;
+using _Scripts;
 
 /// <summary>
 /// Pools of PoolItems keyed by prefab name; objects with the same name share one list.

@@ -19,6 +19,7 @@ namespace UnityEngine
     public static class Application
     {
         static string pendingLevel;
+        static AsyncOperation pendingLoad;
 
         public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "game", "persistent");
         public static string dataPath { get; set; } = Path.Combine(Path.GetTempPath(), "game", "data");
@@ -33,12 +34,21 @@ namespace UnityEngine
             pendingLevel = name;
         }
 
+        /// <summary>The level loads in the background and switches at the end of the next frame.</summary>
+        public static AsyncOperation LoadLevelAsync(string levelName)
+        {
+            pendingLevel = levelName;
+            return pendingLoad = new AsyncOperation();
+        }
+
         internal static void FinishLoad()
         {
             if (pendingLevel == null) return;
             Scene.Unload();
             loadedLevelName = pendingLevel;
             pendingLevel = null;
+            if (pendingLoad != null) pendingLoad.isDone = true;
+            pendingLoad = null;
         }
     }
 }

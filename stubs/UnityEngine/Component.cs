@@ -25,20 +25,14 @@ namespace UnityEngine
             get { return gameObject.transform; }
         }
 
-        public string tag
+        public Renderer renderer
         {
-            get { return gameObject.tag; }
-            set { gameObject.tag = value; }
+            get { return gameObject.GetComponent<Renderer>(); }
         }
 
         public T GetComponent<T>()
         {
             return gameObject.GetComponent<T>();
-        }
-
-        public Component GetComponent(Type type)
-        {
-            return gameObject.GetComponent(type);
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
@@ -49,6 +43,7 @@ namespace UnityEngine
         internal virtual void Wake()
         {
             awake = true;
+            if (this is ITicking) Scene.ticking.Add(this);
         }
     }
 

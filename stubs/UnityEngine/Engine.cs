@@ -10,6 +10,7 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> roots = new List<GameObject>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        internal static readonly List<Component> ticking = new List<Component>();
 
         internal static void Add(GameObject go)
         {
@@ -54,6 +55,9 @@ namespace UnityEngine
                 foreach (Coroutine co in b.coroutines.ToArray())
                     if (!co.done && !co.Waiting && b.gameObject.activeInHierarchy) co.MoveNext();
             foreach (MonoBehaviour b in live) if (Runs(b)) b.Send("LateUpdate");
+            Scene.ticking.RemoveAll(c => c.destroyed);
+            foreach (Component c in Scene.ticking.ToArray())
+                if (c.gameObject.inScene && c.gameObject.activeInHierarchy && (!(c is Behaviour b) || b.enabled)) ((ITicking)c).Tick(dt);
             Application.FinishLoad();
         }
 
@@ -67,6 +71,8 @@ namespace UnityEngine
         {
             foreach (GameObject go in Scene.roots.ToArray()) Object.DestroyImmediate(go);
             Scene.behaviours.Clear();
+            Scene.ticking.Clear();
+            Resources.Clear();
             Time.Reset();
         }
 

@@ -40,6 +40,12 @@ namespace UnityEngine
         }
 
         public string tag { get; set; }
+        public int layer { get; set; }
+
+        public Renderer renderer
+        {
+            get { return GetComponent<Renderer>(); }
+        }
 
         public bool activeSelf
         {
@@ -79,11 +85,12 @@ namespace UnityEngine
             return default(T);
         }
 
-        public Component GetComponent(Type type)
+        public T[] GetComponents<T>()
         {
+            var found = new List<T>();
             foreach (Component c in components)
-                if (type.IsInstanceOfType(c) && !c.destroyed) return c;
-            return null;
+                if (c is T t && !c.destroyed) found.Add(t);
+            return found.ToArray();
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
@@ -144,6 +151,7 @@ namespace UnityEngine
         {
             var clone = new GameObject(name, false);
             clone.tag = tag;
+            clone.layer = layer;
             clone.active = active;
             map[this] = clone;
             foreach (Component c in components)

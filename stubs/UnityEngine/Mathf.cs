@@ -11,11 +11,8 @@ namespace UnityEngine
 
         public static float Abs(float f) { return Math.Abs(f); }
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-        public static float Sin(float f) { return (float)Math.Sin(f); }
-        public static float Cos(float f) { return (float)Math.Cos(f); }
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
         public static float Max(float a, float b) { return a > b ? a : b; }
-        public static float Min(float a, float b) { return a < b ? a : b; }
 
         /// <summary>Rounds to the nearest integer, a half to the even one.</summary>
         public static int RoundToInt(float f) { return (int)Math.Round(f); }
@@ -37,11 +34,6 @@ namespace UnityEngine
         public static float Clamp01(float value)
         {
             return Clamp(value, 0f, 1f);
-        }
-
-        public static float Lerp(float a, float b, float t)
-        {
-            return a + (b - a) * Clamp01(t);
         }
     }
 }

@@ -91,11 +91,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static void Destroy(Object obj)
-        {
-            DestroyImmediate(obj);
-        }
-
         public static void DestroyImmediate(Object obj)
         {
             if (IsNull(obj)) return;

@@ -68,6 +68,22 @@ namespace UnityEngine
             get { return rotation * Vector3.forward; }
         }
 
+        public Matrix4x4 localToWorldMatrix
+        {
+            get { return Matrix4x4.TRS(position, rotation, lossyScale); }
+        }
+
+        public Matrix4x4 worldToLocalMatrix
+        {
+            get
+            {
+                Vector3 s = lossyScale;
+                return Matrix4x4.Scale(new Vector3(1 / s.x, 1 / s.y, 1 / s.z))
+                    * Matrix4x4.TRS(Vector3.zero, Quaternion.Inverse(rotation), Vector3.one)
+                    * Matrix4x4.TRS(-position, Quaternion.identity, Vector3.one);
+            }
+        }
+
         public Vector3 TransformPoint(Vector3 p)
         {
             return position + rotation * Vector3.Scale(lossyScale, p);

@@ -1,0 +1,3 @@
+// Namespaces that first-commit files import and that hold nothing yet.
+namespace _Scripts.Util { }
+namespace _Scripts.Components.Actor { }
