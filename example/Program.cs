@@ -1,17 +1,45 @@
-// The host: creates the boot object with the game's start (Global) on it, as the first scene
-// would, runs frames on the stand-in engine and prints the log.
+// The host: what Unity's player does for the game. It registers the prefabs the start needs, as
+// the packaged Resources would hold them, creates the boot object with the game's start (Global)
+// on it, as the first scene would, runs frames on the stand-in engine and prints the log.
 using System;
 using _Scripts;
 using UnityEngine;
 
 namespace Example
 {
+    public static class Host
+    {
+        /// <summary>The clips of a player's animator controller: a change clip lasts 2 s, the others 1 s.</summary>
+        static readonly string[] clips = { "idle", "run", "knife_out", "pistol_in", "pistol_out", "pistol_change", "pistol_hand", "rifle_in", "rifle_change" };
+
+        /// <summary>The two player prefabs, each with a "model" child whose Animator has a controller with clips.</summary>
+        public static void RegisterPrefabs()
+        {
+            foreach (string name in new[] { "PLAYER_man", "PLAYER_woman" })
+            {
+                var controller = new RuntimeAnimatorController { name = name };
+                controller.animationClips = Array.ConvertAll(clips, c => new AnimationClip { name = c, length = c.EndsWith("change") ? 2f : 1f });
+                var player = new GameObject(name);
+                var model = new GameObject("model");
+                model.transform.parent = player.transform;
+                model.AddComponent<Animator>().runtimeAnimatorController = controller;
+                Resources.Register("prefabs/actor/" + name, player);
+            }
+        }
+
+        /// <summary>The first scene: the boot object with the game's start on it.</summary>
+        public static Global Start()
+        {
+            RegisterPrefabs();
+            return new GameObject("Global").AddComponent<Global>();
+        }
+    }
+
     public static class Program
     {
         public static int Main()
         {
-            var boot = new GameObject("Global");
-            boot.AddComponent<Global>();
+            Host.Start();
             for (int i = 0; i < 3; i++)
             {
                 Engine.Frame();

@@ -1,3 +1,4 @@
+using _Scripts.Manager;
 using UnityEngine;
 
 namespace _Scripts
@@ -31,6 +32,11 @@ namespace _Scripts
         {
             instance = this;
             DontDestroyOnLoad(gameObject);
+            // 加载表格, then the saved settings
+            Get<ResourceManager>().LoadCsv();
+            QualityManager.Init();
+            QualityManager.setLOD();
+            QualityManager.setFps();
             Debug.Log("Global: game started");
         }
     }

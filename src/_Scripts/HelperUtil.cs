@@ -13,6 +13,42 @@ namespace _Scripts
         public static string bulletTag = "Bullet";
 
         /// <summary>
+        /// 表中表示没有资源的名字
+        /// </summary>
+        public const string noResourceName = "none";
+
+        /// <summary>
+        /// 场景公共prefab的分包个数
+        /// </summary>
+        public static int sceneCommonNum = 2;
+
+        /// <summary>
+        /// The scene's bundle file under Scene/.
+        /// </summary>
+        public static string GetSceneBundleName(string sceneName)
+        {
+            return sceneName + ".bundle";
+        }
+
+        /// <summary>
+        /// Whether the packaged Resources hold that actor prefab; else it comes from a downloaded bundle.
+        /// </summary>
+        public static bool ActorInApk(string name)
+        {
+            return Resources.Load("prefabs/actor/" + name) != null;
+        }
+
+        public static bool DressupInApk(string name)
+        {
+            return Resources.Load("prefabs/dressUp/" + name) != null;
+        }
+
+        public static bool GunInApk(string name)
+        {
+            return Resources.Load("prefabs/gun/" + name) != null;
+        }
+
+        /// <summary>
         /// Tags the object and everything below it.
         /// </summary>
         public static void setTag(Transform trans, string tag)

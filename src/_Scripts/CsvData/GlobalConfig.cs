@@ -1,0 +1,18 @@
+namespace _Scripts.CsvData
+{
+    /// <summary>
+    /// The one row of the global table.
+    /// </summary>
+    public class GlobalConfig
+    {
+        public int id;
+        public int saleCountOfDailyShop;
+        public int memberFreeRefresh;
+        public int concenssionalSaleInterval; // hours
+        public int campOfBlackHand;
+        public int campOfFreeMan;
+        public float beHitAlarmTime; // seconds
+        public float fallA;
+        public float jumpV;
+    }
+}
