@@ -3,6 +3,9 @@
 // on it, as the first scene would, runs frames on the stand-in engine and prints the log.
 using System;
 using _Scripts;
+using _Scripts.Manager;
+using _Scripts.Net.Protobuf;
+using Services;
 using UnityEngine;
 
 namespace Example
@@ -27,11 +30,29 @@ namespace Example
             }
         }
 
-        /// <summary>The first scene: the boot object with the game's start on it.</summary>
-        public static Global Start()
+        /// <summary>The first scene's boot object, with its settings (Config) as the scene sets them; the game server on serverPort when not 0.</summary>
+        public static GameObject Boot(int serverPort = 0)
         {
             RegisterPrefabs();
-            return new GameObject("Global").AddComponent<Global>();
+            var boot = new GameObject("Global");
+            Config config = boot.AddComponent<Config>();
+            if (serverPort != 0)
+            {
+                config.serverPort = serverPort;
+            }
+            return boot;
+        }
+
+        /// <summary>The first scene: the boot object with the game's start on it.</summary>
+        public static Global Start(int serverPort = 0)
+        {
+            return Boot(serverPort).AddComponent<Global>();
+        }
+
+        /// <summary>How the game server stand-in prints a message: the game's Msg as JSON.</summary>
+        public static string Describe(byte[] message)
+        {
+            return Msg.Parser.ParseFrom(message).ToString();
         }
     }
 
@@ -39,11 +60,15 @@ namespace Example
     {
         public static int Main()
         {
-            Host.Start();
-            for (int i = 0; i < 3; i++)
+            GameObject boot = Host.Boot();
+            using (new GameServer(boot.GetComponent<Config>().serverPort, Host.Describe))
             {
-                Engine.Frame();
-                Console.WriteLine("frame " + Time.frameCount + " at " + Time.time.ToString("F3") + " s");
+                boot.AddComponent<Global>();
+                for (int i = 0; i < 3; i++)
+                {
+                    Engine.Frame();
+                    Console.WriteLine("frame " + Time.frameCount + " at " + Time.time.ToString("F3") + " s");
+                }
             }
             return Global.GetInstance() != null ? 0 : 1;
         }

@@ -1,4 +1,5 @@
 using _Scripts.Manager;
+using _Scripts.Net;
 using UnityEngine;
 
 namespace _Scripts
@@ -37,6 +38,8 @@ namespace _Scripts
             QualityManager.Init();
             QualityManager.setLOD();
             QualityManager.setFps();
+            // 连接游戏服务器
+            Get<NetManager>();
             Debug.Log("Global: game started");
         }
     }

@@ -18,6 +18,11 @@ namespace _Scripts
         public const string noResourceName = "none";
 
         /// <summary>
+        /// 特惠商店的刷新偏移 (ms): flash-sale periods start this long after those of server time zero.
+        /// </summary>
+        public static long flashSaleDay = 4 * 3600 * 1000;
+
+        /// <summary>
         /// 场景公共prefab的分包个数
         /// </summary>
         public static int sceneCommonNum = 2;

@@ -117,6 +117,7 @@ namespace UnityEngine
 
         internal void RemoveComponent(Component c)
         {
+            if (c is MonoBehaviour mb && mb.awake) mb.Send("OnDestroy");
             c.destroyed = true;
             components.Remove(c);
         }
@@ -194,8 +195,12 @@ namespace UnityEngine
                 go.destroyed = true;
                 foreach (Component c in go.components)
                 {
+                    if (c is MonoBehaviour mb)
+                    {
+                        mb.StopAllCoroutines();
+                        if (mb.awake) mb.Send("OnDestroy");
+                    }
                     c.destroyed = true;
-                    if (c is MonoBehaviour mb) mb.StopAllCoroutines();
                 }
             }
             if (transform.parent != null) transform.parent.children.Remove(transform);

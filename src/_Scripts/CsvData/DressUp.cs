@@ -8,5 +8,6 @@ namespace _Scripts.CsvData
         public int id;
         public string manRes;
         public string womanRes;
+        public int womanID; // the woman's variant of a man's item; 0 when the item serves both
     }
 }

@@ -14,5 +14,7 @@ namespace _Scripts.CsvData
         public float beHitAlarmTime; // seconds
         public float fallA;
         public float jumpV;
+        public int bagCapacity; // places in the equipment bag
+        public int bagAlarmNum; // the player is warned with this few places left
     }
 }

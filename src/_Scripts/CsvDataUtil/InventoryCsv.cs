@@ -410,6 +410,15 @@ namespace _Scripts.CsvDataUtil
         }
 
         /// <summary>
+        /// The woman's variant of an item: its womanID, or the item itself when it has none.
+        /// </summary>
+        public static int GetWomanEquipId(int id)
+        {
+            DressUp row;
+            return dressUps.TryGetValue(id, out row) && row.womanID != 0 ? row.womanID : id;
+        }
+
+        /// <summary>
         /// The flash sale row of a slot (1 to 3), or null.
         /// </summary>
         public static ConcessionalSale GetFlashSale(int slot)

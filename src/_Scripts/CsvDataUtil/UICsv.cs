@@ -1,17 +1,31 @@
+using System.Collections.Generic;
 using _Scripts.CsvData;
 
 namespace _Scripts.CsvDataUtil
 {
     /// <summary>
-    /// The UI function tables. No line of the game reads them, so nothing is loaded.
+    /// The UI function table: at which player level each function opens.
     /// </summary>
     public static class UICsv
     {
-        /// <summary>
-        /// Called with the other loaders at start and after a hot reload; loads nothing.
-        /// </summary>
+        private static Dictionary<int, UIFunction> functions = new Dictionary<int, UIFunction>();
+
         public static void Load(Csv csv)
         {
+            functions = new Dictionary<int, UIFunction>();
+            foreach (UIFunction row in csv.Rows<UIFunction>("UIFunction"))
+            {
+                functions[row.id] = row;
+            }
+        }
+
+        /// <summary>
+        /// The level the function opens at; 0 (always open) for a function with no row.
+        /// </summary>
+        public static int GetOpenLevel(int id)
+        {
+            UIFunction row;
+            return functions.TryGetValue(id, out row) ? row.openLevel : 0;
         }
     }
 }
