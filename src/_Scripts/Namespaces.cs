@@ -1,2 +1,3 @@
-// Namespaces that first-commit files import and that hold nothing yet.
-namespace _Scripts.Components.Actor { }
+// Namespaces that first-commit files import and that hold nothing.
+namespace _Scripts.Config { }
+namespace GameLogic { }

@@ -58,11 +58,9 @@ namespace Services
                     new Thread(() => Read(client)) { IsBackground = true }.Start();
                 }
             }
-            catch (SocketException)
+            catch (Exception)
             {
-            }
-            catch (ObjectDisposedException)
-            {
+                // the listener was stopped
             }
         }
 
@@ -93,8 +91,9 @@ namespace Services
                         }
                     }
                 }
-                catch (IOException)
+                catch (Exception)
                 {
+                    // the connection or the listener closed
                 }
             }
         }

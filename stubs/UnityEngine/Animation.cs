@@ -137,15 +137,22 @@ namespace UnityEngine
         public AnimationClip originalClip;
     }
 
-    /// <summary>Mecanim: a state is played at once, or cross-faded over a duration during which it is the next state.</summary>
+    /// <summary>Mecanim: a state is played at once, or cross-faded over a duration during which it is the next state; each layer keeps its own.</summary>
     public sealed class Animator : Behaviour, ITicking
     {
         internal const string BaseLayer = "Base Layer.";
-        AnimatorStateInfo current;
-        AnimatorStateInfo next;
-        float fadeLeft;
+
+        sealed class Layer
+        {
+            internal AnimatorStateInfo current;
+            internal AnimatorStateInfo next;
+            internal float fadeLeft;
+        }
+
+        readonly Dictionary<int, Layer> layers = new Dictionary<int, Layer>();
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+
         /// <summary>Unity's hash of a state name: the CRC-32 of its text.</summary>
         public static int StringToHash(string name)
         {
@@ -158,6 +165,14 @@ namespace UnityEngine
             return (int)~crc;
         }
 
+        Layer Get(int layer)
+        {
+            Layer l;
+            if (layer < 0) layer = 0;
+            if (!layers.TryGetValue(layer, out l)) layers[layer] = l = new Layer();
+            return l;
+        }
+
         static AnimatorStateInfo State(string name)
         {
             return new AnimatorStateInfo { stateName = name, nameHash = StringToHash(BaseLayer + name) };
@@ -165,42 +180,48 @@ namespace UnityEngine
 
         public void Play(string stateName, int layer = -1, float normalizedTime = 0)
         {
-            current = State(stateName);
-            next = new AnimatorStateInfo();
-            fadeLeft = 0;
+            Layer l = Get(layer);
+            l.current = State(stateName);
+            l.next = new AnimatorStateInfo();
+            l.fadeLeft = 0;
         }
 
         public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = 0)
         {
             if (transitionDuration <= 0)
             {
-                Play(stateName);
+                Play(stateName, layer);
                 return;
             }
-            next = State(stateName);
-            fadeLeft = transitionDuration;
+            Layer l = Get(layer);
+            l.next = State(stateName);
+            l.fadeLeft = transitionDuration;
         }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            return current;
+            return Get(layerIndex).current;
         }
 
         public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex)
         {
-            return next;
+            return Get(layerIndex).next;
         }
 
         public bool IsInTransition(int layerIndex)
         {
-            return fadeLeft > 0;
+            return Get(layerIndex).fadeLeft > 0;
         }
 
         void ITicking.Tick(float dt)
         {
-            if (fadeLeft <= 0) return;
-            fadeLeft -= dt;
-            if (fadeLeft <= 0) Play(next.stateName);
+            foreach (var pair in layers.ToArray())
+            {
+                Layer l = pair.Value;
+                if (l.fadeLeft <= 0) continue;
+                l.fadeLeft -= dt;
+                if (l.fadeLeft <= 0) Play(l.next.stateName, pair.Key);
+            }
         }
     }
 

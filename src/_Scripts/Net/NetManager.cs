@@ -1,6 +1,5 @@
 using System;
 using System.Net.Sockets;
-using _Scripts.Manager;
 using Google.Protobuf;
 using UnityEngine;
 
@@ -22,7 +21,7 @@ namespace _Scripts.Net
 
         private bool Connect()
         {
-            Config config = Global.Get<Config>();
+            Manager.Config config = Global.Get<Manager.Config>();
             try
             {
                 client = new TcpClient();

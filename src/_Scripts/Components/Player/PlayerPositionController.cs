@@ -151,7 +151,7 @@ namespace _Scripts.Components.Player
 
 		public bool Run(bool isRunState)
 		{
-			moveState = isRunState ? MoveState.Run : MoveState.Walk;
+			moveState = isRunState ? MoveState.Run : MoveState.Stand;
 			return true;
 		}
 
@@ -165,7 +165,7 @@ namespace _Scripts.Components.Player
             {
                 actor.animatorController.RecoverMoveState();
             }
-			this.moveState = isSquating ? MoveState.Squat : MoveState.Walk;
+			this.moveState = isSquating ? MoveState.Squat : MoveState.Stand;
 			return isSquating;
 		}
 

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace _Scripts.SceneController
+{
+    /// <summary>
+    /// 场景动态根节点: the scene object that holds the scene's controllers (the movie controller).
+    /// </summary>
+    public class DynamicRoot : MonoBehaviour
+    {
+        private static DynamicRoot instance;
+
+        public static DynamicRoot Get()
+        {
+            return instance;
+        }
+
+        private void Awake()
+        {
+            instance = this;
+        }
+    }
+}
