@@ -86,7 +86,7 @@ public class FlashSaleItem : MonoBehaviour
 		
 		int[] awardIds = Global.Get<ShopDataManager>().GetFlashSaleAward();
 		int id = awardIds[index];
-		Award award = CsvDataUtil.ShopCsv.GetAward(id);
+		Award award = _Scripts.CsvDataUtil.ShopCsv.GetAward(id);
 		int length = award.itemGroup.Length;
 		Hide(length);
 		SetPos(length);

@@ -53,7 +53,7 @@ public class UIRewardControl : UIBaseWindow
         bool flag = false;
         for (int i = 0; i < rewards.Length; i++)
         {
-            if (CsvDataUtil.InventoryCsv.IsRareObj(rewards[i][0]))
+            if (_Scripts.CsvDataUtil.InventoryCsv.IsRareObj(rewards[i][0]))
             {
                 rareId.Add(rewards[i][0]);
             }

@@ -138,9 +138,9 @@ namespace Tests
             Assert.Same(dialog, rm.getUIDialog("DialogBuyWeapon"));
             Assert.Null(rm.getUIMenu("DialogBuyWeapon"));
 
-            Resources.Register("prefabs/audio/ui_button", new AudioClip());
+            Resources.Register("prefabs/audio/UI_button", new AudioClip());
             float volume;
-            Assert.NotNull(rm.getAudioClip("ui_button", out volume));
+            Assert.NotNull(rm.getAudioClip("UI_button", out volume));
             Assert.Equal(0.8f, volume);
             Assert.Null(rm.getAudioClip("no_sound", out volume));
             Assert.Equal(1f, volume);

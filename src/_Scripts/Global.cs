@@ -38,6 +38,7 @@ namespace _Scripts
             QualityManager.Init();
             QualityManager.setLOD();
             QualityManager.setFps();
+            Get<AudioManager>();
             // 连接游戏服务器
             Get<NetManager>();
             Debug.Log("Global: game started");

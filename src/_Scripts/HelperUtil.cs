@@ -13,6 +13,31 @@ namespace _Scripts
         public static string bulletTag = "Bullet";
 
         /// <summary>
+        /// 自由民阵营: the camp of the Liberty League; every other camp is the Souland Mafia.
+        /// </summary>
+        public const int CampB = 2;
+
+        /// <summary>
+        /// 武器属性个数
+        /// </summary>
+        public const int GunPropNum = 5;
+
+        /// <summary>
+        /// 品质颜色: white, green, blue, purple, orange for qualities 1 to 5.
+        /// </summary>
+        public static Color GetColor(int quality)
+        {
+            switch (quality)
+            {
+                case 2: return new Color(0.2f, 0.8f, 0.2f);
+                case 3: return new Color(0.2f, 0.5f, 1f);
+                case 4: return new Color(0.7f, 0.3f, 0.9f);
+                case 5: return new Color(1f, 0.6f, 0.1f);
+                default: return Color.white;
+            }
+        }
+
+        /// <summary>
         /// 表中表示没有资源的名字
         /// </summary>
         public const string noResourceName = "none";

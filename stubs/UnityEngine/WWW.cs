@@ -1,6 +1,8 @@
 // Stand-ins for UnityEngine.WWW and AssetBundle.
-// WWW does a real GET in the background: http:// through HttpClient, file:// from the disk, and
-// jar:file://X!/path as the entry "path" of the zip file X (an Android package).
+// WWW does a real GET in the background: http:// through HttpClient (progress follows the bytes
+// received against Content-Length), file:// from the disk (file:///C:/x, file:///tmp/x and
+// file:////tmp/x, a slash too many as Unity allows), and jar:file://X!/path as the entry "path"
+// of the zip file X (an Android package).
 // AssetBundle is a plain file format of the stand-in: a text file whose first line is
 // "AssetBundle text <name>" (the rest of the file is the main asset, a TextAsset) or
 // "AssetBundle prefab <name>" (the main asset is a blank GameObject placeholder of that name).
@@ -18,6 +20,7 @@ namespace UnityEngine
         static readonly HttpClient client = new HttpClient();
         readonly Task<byte[]> request;
         AssetBundle bundle;
+        volatile float received;
 
         public WWW(string url)
         {
@@ -34,7 +37,7 @@ namespace UnityEngine
 
         public float progress
         {
-            get { return isDone ? 1f : 0f; }
+            get { return isDone ? 1f : received; }
         }
 
         /// <summary>Null on success, else what went wrong.</summary>
@@ -67,14 +70,26 @@ namespace UnityEngine
         {
         }
 
-        static async Task<byte[]> Get(string url)
+        async Task<byte[]> Get(string url)
         {
             if (url.StartsWith("http://") || url.StartsWith("https://"))
             {
-                using (HttpResponseMessage response = await client.GetAsync(url))
+                using (HttpResponseMessage response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead))
                 {
                     response.EnsureSuccessStatusCode();
-                    return await response.Content.ReadAsByteArrayAsync();
+                    long length = response.Content.Headers.ContentLength ?? 0;
+                    using (Stream s = await response.Content.ReadAsStreamAsync())
+                    using (var m = new MemoryStream())
+                    {
+                        byte[] buffer = new byte[16384];
+                        int n;
+                        while ((n = await s.ReadAsync(buffer, 0, buffer.Length)) > 0)
+                        {
+                            m.Write(buffer, 0, n);
+                            if (length > 0) received = (float)m.Length / length;
+                        }
+                        return m.ToArray();
+                    }
                 }
             }
             if (url.StartsWith("jar:file://"))
@@ -93,7 +108,11 @@ namespace UnityEngine
                     }
                 }
             }
-            if (url.StartsWith("file://")) return File.ReadAllBytes(new Uri(url).LocalPath);
+            if (url.StartsWith("file://"))
+            {
+                string path = url.Substring("file://".Length).TrimStart('/');
+                return File.ReadAllBytes(Path.IsPathRooted(path) ? path : "/" + path);
+            }
             throw new ArgumentException("unsupported url " + url);
         }
     }

@@ -16,5 +16,6 @@ namespace _Scripts.CsvData
         public float jumpV;
         public int bagCapacity; // places in the equipment bag
         public int bagAlarmNum; // the player is warned with this few places left
+        public int autoDrugHpPercent; // auto-heal below this share of the HP
     }
 }

@@ -1,3 +1,4 @@
+using _Scripts.Net.Protobuf;
 using UnityEngine;
 
 namespace _Scripts.SceneController
@@ -8,6 +9,11 @@ namespace _Scripts.SceneController
     public class DynamicRoot : MonoBehaviour
     {
         private static DynamicRoot instance;
+
+        /// <summary>
+        /// 活动排行: the latest leaderboard of the scene's event, or null.
+        /// </summary>
+        public EventLeaderboard Leaderboard;
 
         public static DynamicRoot Get()
         {

@@ -1,5 +1,6 @@
 using _Scripts.Components.Actor;
 using _Scripts.Components.Player;
+using _Scripts.Manager;
 using UnityEngine;
 
 /// <summary>
@@ -9,6 +10,12 @@ public class UiRoot : MonoBehaviour
 {
     private static UiRoot instance;
 
+    public GameManager gameManager;
+    public EventManager eventManager;
+    /// <summary>
+    /// 福利按钮, whose tween pulses while a reward waits
+    /// </summary>
+    public GameObject WelfareButton;
     public UIProgressOpenTrap pop_progress_open_trap;
     public UIButtonOpenDoor pop_button_open_door;
     public UIButtonGroup pop_button_group;

@@ -14,6 +14,8 @@ namespace _Scripts.Components.Actor
         public NavMeshAgent navMeshAgent;
         protected ActorProperty property;
         private bool isComa;
+        public int Hp { get; private set; }
+        public int HpMax { get; private set; }
 
         protected virtual void Awake()
         {
@@ -27,6 +29,8 @@ namespace _Scripts.Components.Actor
         {
             base.InitActor(actorData);
             isComa = IsComaState(actorData);
+            Hp = actorData.Hp;
+            HpMax = actorData.MaxHp;
         }
 
         public override void UpdateActor(RoomUpdate.Types.UpdateActor update)
@@ -35,6 +39,11 @@ namespace _Scripts.Components.Actor
             if (Has(update, RoomUpdate.Types.UpdateActor.Types.Type.State))
             {
                 isComa = IsComaState(update.Actor);
+            }
+            if (Has(update, RoomUpdate.Types.UpdateActor.Types.Type.Hp))
+            {
+                Hp = update.Actor.Hp;
+                HpMax = update.Actor.MaxHp;
             }
         }
 
