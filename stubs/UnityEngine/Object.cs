@@ -71,15 +71,46 @@ namespace UnityEngine
             return original is GameObject ? clone : (Object)map[original];
         }
 
+        /// <summary>
+        /// Copies what Unity serializes: public fields (not delegates), and the engine's and NGUI's
+        /// public settable properties; arrays and lists are new ones, and references into the cloned
+        /// hierarchy point at the clones. The Transform's pose comes with the hierarchy.
+        /// </summary>
         static void CopyFields(Component from, Component to, Dictionary<object, object> map)
         {
+            if (from is Transform) return;
             for (Type t = from.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    object value = f.GetValue(from);
-                    if (value != null && map.TryGetValue(value, out object mapped)) value = mapped;
-                    f.SetValue(to, value);
-                }
+            {
+                const BindingFlags declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly;
+                foreach (FieldInfo f in t.GetFields(declared))
+                    if (!f.IsInitOnly && !typeof(Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(to, Map(f.GetValue(from), map));
+                if (t.Assembly != typeof(Object).Assembly) continue;
+                foreach (PropertyInfo p in t.GetProperties(declared))
+                    if (p.CanRead && p.CanWrite && p.SetMethod.IsPublic && p.GetIndexParameters().Length == 0 && !Transient.Contains(p.Name))
+                        p.SetValue(to, Map(p.GetValue(from), map));
+            }
+        }
+
+        /// <summary>Engine properties that are state of a running object, not of the asset.</summary>
+        static readonly HashSet<string> Transient = new HashSet<string> { "name", "destination" };
+
+        static object Map(object value, Dictionary<object, object> map)
+        {
+            if (value == null) return null;
+            if (map.TryGetValue(value, out object mapped)) return mapped;
+            if (value is Array array)
+            {
+                var copy = Array.CreateInstance(array.GetType().GetElementType(), array.Length);
+                for (int i = 0; i < array.Length; i++) copy.SetValue(Map(array.GetValue(i), map), i);
+                return copy;
+            }
+            if (value is System.Collections.IList list && value.GetType().IsGenericType)
+            {
+                var copy = (System.Collections.IList)Activator.CreateInstance(value.GetType());
+                foreach (object item in list) copy.Add(Map(item, map));
+                return copy;
+            }
+            return value;
         }
 
         public static Object FindObjectOfType(Type type)

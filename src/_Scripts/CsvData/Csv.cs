@@ -87,6 +87,29 @@ namespace _Scripts.CsvData
         }
 
         /// <summary>
+        /// The rows of a table by their id; a later row with the same id replaces an earlier one.
+        /// </summary>
+        public Dictionary<int, T> RowsById<T>(string table, Func<T, int> id) where T : new()
+        {
+            Dictionary<int, T> rows = new Dictionary<int, T>();
+            foreach (T row in Rows<T>(table))
+            {
+                rows[id(row)] = row;
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// The row of that id, or null.
+        /// </summary>
+        public static T Find<T>(Dictionary<int, T> rows, int id) where T : class
+        {
+            T row;
+            rows.TryGetValue(id, out row);
+            return row;
+        }
+
+        /// <summary>
         /// The table's text, loaded from Resources on first use.
         /// </summary>
         private string Text(string table)

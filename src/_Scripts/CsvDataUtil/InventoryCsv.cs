@@ -48,16 +48,8 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static void Load(Csv csv)
         {
-            goods = new Dictionary<int, Goods>();
-            foreach (Goods row in csv.Rows<Goods>("Goods"))
-            {
-                goods[row.id] = row;
-            }
-            items = new Dictionary<int, Item>();
-            foreach (Item row in csv.Rows<Item>("Item"))
-            {
-                items[row.id] = row;
-            }
+            goods = csv.RowsById<Goods>("Goods", row => row.id);
+            items = csv.RowsById<Item>("Item", row => row.id);
             weapons = new Dictionary<int, Weapon>();
             weaponList = csv.Rows<Weapon>("Weapon");
             foreach (Weapon row in weaponList)
@@ -69,31 +61,11 @@ namespace _Scripts.CsvDataUtil
             {
                 weaponUpgrades[WeaponLevel(row.weaponID, row.level)] = row;
             }
-            weaponSkillIcons = new Dictionary<int, WeaponSkillIcon>();
-            foreach (WeaponSkillIcon row in csv.Rows<WeaponSkillIcon>("WeaponSkillIcon"))
-            {
-                weaponSkillIcons[row.id] = row;
-            }
-            treasures = new Dictionary<int, Treasure>();
-            foreach (Treasure row in csv.Rows<Treasure>("Treasure"))
-            {
-                treasures[row.id] = row;
-            }
-            vipRewards = new Dictionary<int, VipReward>();
-            foreach (VipReward row in csv.Rows<VipReward>("VipReward"))
-            {
-                vipRewards[row.id] = row;
-            }
-            dressUps = new Dictionary<int, DressUp>();
-            foreach (DressUp row in csv.Rows<DressUp>("DressUp"))
-            {
-                dressUps[row.id] = row;
-            }
-            flashSales = new Dictionary<int, ConcessionalSale>();
-            foreach (ConcessionalSale row in csv.Rows<ConcessionalSale>("ConcessionalSale"))
-            {
-                flashSales[row.id] = row;
-            }
+            weaponSkillIcons = csv.RowsById<WeaponSkillIcon>("WeaponSkillIcon", row => row.id);
+            treasures = csv.RowsById<Treasure>("Treasure", row => row.id);
+            vipRewards = csv.RowsById<VipReward>("VipReward", row => row.id);
+            dressUps = csv.RowsById<DressUp>("DressUp", row => row.id);
+            flashSales = csv.RowsById<ConcessionalSale>("ConcessionalSale", row => row.id);
         }
 
         #region icons
@@ -202,9 +174,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Item GetItem(int id)
         {
-            Item row;
-            items.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(items, id);
         }
 
         /// <summary>
@@ -226,9 +196,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Treasure GetTreasure(int id)
         {
-            Treasure row;
-            treasures.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(treasures, id);
         }
         #endregion
 
@@ -238,9 +206,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Weapon GetWeapon(int id)
         {
-            Weapon row;
-            weapons.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(weapons, id);
         }
 
         /// <summary>
@@ -340,9 +306,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static WeaponSkillIcon GetWeaponSkillIcon(int iconId)
         {
-            WeaponSkillIcon row;
-            weaponSkillIcons.TryGetValue(iconId, out row);
-            return row;
+            return Csv.Find(weaponSkillIcons, iconId);
         }
 
         /// <summary>
@@ -423,9 +387,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static ConcessionalSale GetFlashSale(int slot)
         {
-            ConcessionalSale row;
-            flashSales.TryGetValue(slot, out row);
-            return row;
+            return Csv.Find(flashSales, slot);
         }
         #endregion
 

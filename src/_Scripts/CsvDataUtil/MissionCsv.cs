@@ -17,21 +17,9 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static void Load(Csv csv)
         {
-            missions = new Dictionary<int, Mission>();
-            foreach (Mission row in csv.Rows<Mission>("Mission"))
-            {
-                missions[row.id] = row;
-            }
-            sideMissions = new Dictionary<int, SideMission>();
-            foreach (SideMission row in csv.Rows<SideMission>("SideMission"))
-            {
-                sideMissions[row.id] = row;
-            }
-            missionTargets = new Dictionary<int, MissionTarget>();
-            foreach (MissionTarget row in csv.Rows<MissionTarget>("MissionTarget"))
-            {
-                missionTargets[row.id] = row;
-            }
+            missions = csv.RowsById<Mission>("Mission", row => row.id);
+            sideMissions = csv.RowsById<SideMission>("SideMission", row => row.id);
+            missionTargets = csv.RowsById<MissionTarget>("MissionTarget", row => row.id);
         }
 
         /// <summary>
@@ -39,9 +27,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Mission GetMission(int id)
         {
-            Mission row;
-            missions.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(missions, id);
         }
 
         /// <summary>
@@ -49,9 +35,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static SideMission getSideMission(int id)
         {
-            SideMission row;
-            sideMissions.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(sideMissions, id);
         }
 
         /// <summary>
@@ -59,9 +43,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static MissionTarget GetMissionTarget(int id)
         {
-            MissionTarget row;
-            missionTargets.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(missionTargets, id);
         }
     }
 }

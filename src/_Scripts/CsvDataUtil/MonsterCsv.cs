@@ -19,21 +19,9 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static void Load(Csv csv)
         {
-            monsters = new Dictionary<int, Monster>();
-            foreach (Monster row in csv.Rows<Monster>("Monster"))
-            {
-                monsters[row.id] = row;
-            }
-            monsterTraps = new Dictionary<int, MonsterTrap>();
-            foreach (MonsterTrap row in csv.Rows<MonsterTrap>("MonsterTrap"))
-            {
-                monsterTraps[row.id] = row;
-            }
-            monsterTrapConditions = new Dictionary<int, MonsterTrapCondition>();
-            foreach (MonsterTrapCondition row in csv.Rows<MonsterTrapCondition>("MonsterTrapCondition"))
-            {
-                monsterTrapConditions[row.id] = row;
-            }
+            monsters = csv.RowsById<Monster>("Monster", row => row.id);
+            monsterTraps = csv.RowsById<MonsterTrap>("MonsterTrap", row => row.id);
+            monsterTrapConditions = csv.RowsById<MonsterTrapCondition>("MonsterTrapCondition", row => row.id);
             campRelations = new Dictionary<long, int>();
             foreach (CampRelation row in csv.Rows<CampRelation>("CampRelation"))
             {
@@ -46,9 +34,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Monster GetMonster(int id)
         {
-            Monster row;
-            monsters.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(monsters, id);
         }
 
         /// <summary>
@@ -56,9 +42,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static MonsterTrap GetMonsterTrap(int id)
         {
-            MonsterTrap row;
-            monsterTraps.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(monsterTraps, id);
         }
 
         /// <summary>
@@ -66,9 +50,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static MonsterTrapCondition GetMonsterTrapCondition(int id)
         {
-            MonsterTrapCondition row;
-            monsterTrapConditions.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(monsterTrapConditions, id);
         }
 
         /// <summary>

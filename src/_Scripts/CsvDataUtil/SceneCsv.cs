@@ -29,16 +29,8 @@ namespace _Scripts.CsvDataUtil
                     scenesByName[row.sceneName] = row;
                 }
             }
-            sceneRefreshes = new Dictionary<int, SceneRefresh>();
-            foreach (SceneRefresh row in csv.Rows<SceneRefresh>("SceneRefresh"))
-            {
-                sceneRefreshes[row.id] = row;
-            }
-            sceneEvents = new Dictionary<int, SceneEvent>();
-            foreach (SceneEvent row in csv.Rows<SceneEvent>("SceneEvent"))
-            {
-                sceneEvents[row.id] = row;
-            }
+            sceneRefreshes = csv.RowsById<SceneRefresh>("SceneRefresh", row => row.id);
+            sceneEvents = csv.RowsById<SceneEvent>("SceneEvent", row => row.id);
             rankAwardsByGroup = new Dictionary<int, List<SceneEventRankAward>>();
             foreach (SceneEventRankAward row in csv.Rows<SceneEventRankAward>("SceneEventRankAward"))
             {
@@ -57,9 +49,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Scene GetScene(int id)
         {
-            Scene row;
-            scenes.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(scenes, id);
         }
 
         /// <summary>
@@ -80,9 +70,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static SceneRefresh GetSceneRefresh(int id)
         {
-            SceneRefresh row;
-            sceneRefreshes.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(sceneRefreshes, id);
         }
 
         /// <summary>
@@ -90,9 +78,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static SceneEvent GetSceneEvent(int id)
         {
-            SceneEvent row;
-            sceneEvents.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(sceneEvents, id);
         }
 
         /// <summary>

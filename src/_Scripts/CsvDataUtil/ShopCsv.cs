@@ -26,11 +26,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static void Load(Csv csv)
         {
-            shops = new Dictionary<int, Shop>();
-            foreach (Shop row in csv.Rows<Shop>("Shop"))
-            {
-                shops[row.id] = row;
-            }
+            shops = csv.RowsById<Shop>("Shop", row => row.id);
             shopSales = new Dictionary<int, ShopSale>();
             shopSalesByShop = new Dictionary<int, List<int>>();
             foreach (ShopSale row in csv.Rows<ShopSale>("ShopSale"))
@@ -38,11 +34,7 @@ namespace _Scripts.CsvDataUtil
                 shopSales[row.id] = row;
                 Group(shopSalesByShop, row.shopID).Add(row.id);
             }
-            awards = new Dictionary<int, Award>();
-            foreach (Award row in csv.Rows<Award>("Award"))
-            {
-                awards[row.id] = row;
-            }
+            awards = csv.RowsById<Award>("Award", row => row.id);
             awardBoxes = new Dictionary<int, AwardBox>();
             awardBoxesByBox = new Dictionary<int, List<int>>();
             foreach (AwardBox row in csv.Rows<AwardBox>("AwardBox"))
@@ -74,9 +66,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static ShopSale GetShopSale(int id)
         {
-            ShopSale row;
-            shopSales.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(shopSales, id);
         }
 
         /// <summary>
@@ -84,9 +74,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Award GetAward(int id)
         {
-            Award row;
-            awards.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(awards, id);
         }
 
         /// <summary>
@@ -102,9 +90,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static AwardBox GetAwardBox(int id)
         {
-            AwardBox row;
-            awardBoxes.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(awardBoxes, id);
         }
 
         /// <summary>

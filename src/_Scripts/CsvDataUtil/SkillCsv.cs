@@ -23,16 +23,8 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static void Load(Csv csv)
         {
-            skillBullets = new Dictionary<int, SkillBullet>();
-            foreach (SkillBullet row in csv.Rows<SkillBullet>("SkillBullet"))
-            {
-                skillBullets[row.id] = row;
-            }
-            weapons = new Dictionary<int, WeaponConfig>();
-            foreach (WeaponConfig row in csv.Rows<WeaponConfig>("WeaponConfig"))
-            {
-                weapons[row.id] = row;
-            }
+            skillBullets = csv.RowsById<SkillBullet>("SkillBullet", row => row.id);
+            weapons = csv.RowsById<WeaponConfig>("WeaponConfig", row => row.id);
             skillsByActHash = new Dictionary<int, Skill>();
             foreach (Skill row in csv.Rows<Skill>("Skill"))
             {
@@ -45,9 +37,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static SkillBullet GetSkillBullet(int id)
         {
-            SkillBullet row;
-            skillBullets.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(skillBullets, id);
         }
 
         /// <summary>
@@ -63,9 +53,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static WeaponConfig GetWeaponById(int id)
         {
-            WeaponConfig row;
-            weapons.TryGetValue(id, out row);
-            return row;
+            return Csv.Find(weapons, id);
         }
 
         /// <summary>
@@ -73,9 +61,7 @@ namespace _Scripts.CsvDataUtil
         /// </summary>
         public static Skill GetSkillByActHash(int hash)
         {
-            Skill row;
-            skillsByActHash.TryGetValue(hash, out row);
-            return row;
+            return Csv.Find(skillsByActHash, hash);
         }
     }
 }

@@ -12,11 +12,7 @@ namespace _Scripts.CsvDataUtil
 
         public static void Load(Csv csv)
         {
-            functions = new Dictionary<int, UIFunction>();
-            foreach (UIFunction row in csv.Rows<UIFunction>("UIFunction"))
-            {
-                functions[row.id] = row;
-            }
+            functions = csv.RowsById<UIFunction>("UIFunction", row => row.id);
         }
 
         /// <summary>

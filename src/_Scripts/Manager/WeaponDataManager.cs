@@ -1,3 +1,4 @@
+using System.Linq;
 using _Scripts.CsvDataUtil;
 using _Scripts.Net.Protobuf;
 using UnityEngine;
@@ -55,11 +56,11 @@ namespace _Scripts.Manager
         }
 
         /// <summary>
-        /// 可合成: not owned and enough fragments.
+        /// 可合成: not owned, made of fragments, and enough of them.
         /// </summary>
         public bool CanGen(int id)
         {
-            return !IsHaveWeapon(id) && GetWeaponChip(id) >= InventoryCsv.GetWeaponChipMaxNum(id, 0);
+            return !IsHaveWeapon(id) && InventoryCsv.GetWeapon(id).fragmentID != 0 && GetWeaponChip(id) >= InventoryCsv.GetWeaponChipMaxNum(id, 0);
         }
 
         /// <summary>
@@ -87,7 +88,7 @@ namespace _Scripts.Manager
         public bool HaveNewSkin(int id)
         {
             WeaponData weapon = Get(id);
-            return weapon != null && weapon.Skins.Count > 0 && !weapon.Skins.Contains(weapon.CurrentSkin);
+            return weapon != null && weapon.Skins.Any(skin => skin != weapon.CurrentSkin);
         }
 
         public void GenWeapon(int id)

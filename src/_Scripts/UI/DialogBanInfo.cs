@@ -19,8 +19,9 @@ namespace _Scripts.UI
                 timeText = banTime / 24 + " day";
             else
             {
-                // Adds one so a partial hour reads as at least 1, and 30 hours shows "31 hour".
-                var hour = (int) banTime + 1;
+                // Adds one so a partial hour reads as at least 1, and 30 hours shows "7 hour" from
+                // 30 % 24 + 1.
+                var hour = (int) (banTime % 24) + 1;
                 if (hour <= 0)
                     hour = 1;
                 timeText = hour + " hour";
