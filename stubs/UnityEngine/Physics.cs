@@ -27,7 +27,6 @@ namespace UnityEngine
     {
         public Vector3 point { get; internal set; }
         public float distance { get; internal set; }
-        public Collider collider { get; internal set; }
     }
 
     public static class Physics
@@ -47,7 +46,7 @@ namespace UnityEngine
                     if (box.enabled && Intersect(box, origin, dir, out d) && d <= maxDistance && (!hit || d < hitInfo.distance))
                     {
                         hit = true;
-                        hitInfo = new RaycastHit { point = origin + dir * d, distance = d, collider = box };
+                        hitInfo = new RaycastHit { point = origin + dir * d, distance = d };
                     }
                 }
             }
@@ -138,17 +137,15 @@ namespace UnityEngine
     public sealed class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
-        public int particleCount { get; private set; }
 
         public void Play()
         {
             isPlaying = true;
-            particleCount = 1;
         }
 
+        /// <summary>Removes the live particles; nothing is drawn, so there are none to keep.</summary>
         public void Clear()
         {
-            particleCount = 0;
         }
     }
 }

@@ -55,13 +55,17 @@ namespace _Scripts.UI
     /// </summary>
     public class WeaponDesItem : MonoBehaviour
     {
+        /// <summary>
+        /// 属性名, one a stat index (HelperUtil.GunPropNum of them)
+        /// </summary>
+        private static readonly string[] propNames = { "Damage", "Fire Rate", "Accuracy", "Range", "Magazine" };
+        public UILabel labelName;
         public UILabel labelValue;
         public UISprite bar;
-        public int PropIndex { get; private set; }
 
         public void SetProp(int propIndex, int value, int maxValue, int add, bool isHave)
         {
-            PropIndex = propIndex;
+            labelName.text = propNames[propIndex];
             labelValue.text = add > 0 ? value + "+" + add : value.ToString();
             bar.fillAmount = maxValue > 0 ? Mathf.Clamp01((float)value / maxValue) : 0;
         }

@@ -15,11 +15,6 @@ namespace _Scripts.Components.Actor
             this.owner = owner;
         }
 
-        public bool IsHurting
-        {
-            get { return hurtLeft > 0; }
-        }
-
         public void Play(float seconds)
         {
             hurtLeft = seconds;
