@@ -165,6 +165,9 @@ namespace Tests
             data.SyncServerTime(230 * Day);
             Assert.False(shop.isVip());
             Assert.Equal(0, shop.GetVipRefreshNum());
+            data.SyncServerTime(233 * Day);
+            for (int i = 0; i < 30; i++) vip.DailyFlag[i] = true;
+            Assert.Equal(33, shop.GetVipFirstGetNum());
 
             vip.DailyFlag.RemoveAt(0);
             Assert.True(shop.isNoVipData());
@@ -175,11 +178,11 @@ namespace Tests
         {
             long now = 300 * Day + 13 * Hour;
             data.SyncServerTime(now);
-            int seed = (int)(now / (12 * Hour) % 100);
+            int seed = (int)((now - HelperUtil.flashSaleDay) / (12 * Hour) % 100);
             int[] index = shop.GetFlashSaleIndex();
             Assert.Equal(new[] { FakeRand.GetRandom100(seed, 0) % 2, FakeRand.GetRandom100(seed, 1) % 2, 0 }, index);
             Assert.Equal(new[] { new[] { 5, 1 }[index[0]], new[] { 6, 2 }[index[1]], 4 }, shop.GetFlashSaleAward());
-            data.SyncServerTime(now + 3 * Hour);
+            data.SyncServerTime(now - 2 * Hour); // the same period, 4:00 to 16:00
             Assert.Equal(index, shop.GetFlashSaleIndex());
 
             var flash = new FlashSaleData { StartTime = data.GetCurrentSeverTime() - HelperUtil.flashSaleDay };

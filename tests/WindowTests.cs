@@ -135,7 +135,7 @@ namespace Tests
         public void BanTimeIsInDaysAbove48HoursElseInHoursRoundedUp()
         {
             DialogBanInfo ban = BanDialog();
-            var shown = new Dictionary<long, string> { [0] = "1 hour", [5400000] = "2 hour", [23L * 3600000] = "24 hour", [48L * 3600000 + 1] = "2 day" };
+            var shown = new Dictionary<long, string> { [0] = "1 hour", [5400000] = "2 hour", [23L * 3600000] = "24 hour", [30L * 3600000] = "31 hour", [48L * 3600000 + 1] = "2 day" };
             foreach (var pair in shown)
             {
                 ban.Set(pair.Key);

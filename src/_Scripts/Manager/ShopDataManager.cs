@@ -452,8 +452,9 @@ namespace _Scripts.Manager
         {
             int vipNum = this.GetVipNum();
             PlayerInfo tempPlayerInfo = Global.Get<DataManager>().PlayerInfo;
-            // Only days before today are scanned; when all are claimed, today's index is returned.
-            for (int i = 0; i < vipNum; i++)
+            // Only days before today, and at most the 30 flags, are scanned; when all are claimed,
+            // today's index is returned.
+            for (int i = 0; i < vipNum && i < 30; i++)
             {
                 if (tempPlayerInfo.ShopData.VipData.DailyFlag[i] == false)
                 {
@@ -540,8 +541,8 @@ namespace _Scripts.Manager
 
         public int[] GetFlashSaleIndex()
         {
-            //获取系统时间
-            long serverTime = Global.Get<DataManager>().GetCurrentSeverTime();
+            //获取系统时间，与IsOutOfFlashSale取同一段时间
+            long serverTime = Global.Get<DataManager>().GetCurrentSeverTime() - HelperUtil.flashSaleDay;
             //每12小时刷新一次
             int refreshTime = GlobalCsv.Get().concenssionalSaleInterval * 1000 * 60 * 60;
             //这个种子应该取自12小时刷新一次的那段时间

@@ -14,14 +14,14 @@ namespace _Scripts.UI
             // gives 1 hour.
             var banTime = time / 60 / 60 / 1000;
             string timeText;
-            // Days are shown only above 48 hours, since 48 / 24 is 1; 72 hours shows "3 day".
+            // Days are shown from 48 hours on, since 47 / 24 is 1; 72 hours shows "3 day".
             if (banTime / 24 > 1)
                 timeText = banTime / 24 + " day";
             else
             {
-                // Adds one so a partial hour reads as at least 1, and 30 hours shows "7 hour" from
-                // 30 % 24 + 1.
-                var hour = (int) (banTime % 24) + 1;
+                // Adds one so a partial hour reads as at least 1, and 30 hours shows "31 hour" from
+                // 30 + 1.
+                var hour = (int) banTime + 1;
                 if (hour <= 0)
                     hour = 1;
                 timeText = hour + " hour";
