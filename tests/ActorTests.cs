@@ -16,14 +16,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>A concrete player mover, as the game's own would be: it applies the vertical speed.</summary>
-    public class TestPlayerPosition : PlayerPositionController
+    /// <summary>The game's player mover, opened only to reach its protected Drag.</summary>
+    public class DraggablePlayerPosition : MyPlayerPositionController
     {
-        protected override void sync()
-        {
-            Drag_Diff(0, syncMovingY() * Time.deltaTime, 0);
-        }
-
         public void DragTo(float x, float z)
         {
             Drag(x, z);
@@ -327,8 +322,8 @@ namespace Tests
             var ground = new GameObject("ground") { layer = 8 };
             ground.AddComponent<BoxCollider>().size = new Vector3(100, 2, 100);
             ground.transform.position = new Vector3(0, -1, 0);
-            GameObject go = Build("me", Vector3.zero, typeof(CharacterController), typeof(MyPlayerActor), typeof(AnimatorController), typeof(TestPlayerPosition));
-            var mover = Show<TestPlayerPosition>(go);
+            GameObject go = Build("me", Vector3.zero, typeof(CharacterController), typeof(MyPlayerActor), typeof(AnimatorController), typeof(DraggablePlayerPosition));
+            var mover = Show<DraggablePlayerPosition>(go);
             var cc = go.GetComponent<CharacterController>();
             cc.isGrounded = true;
             Animator animator = go.GetComponent<MyPlayerActor>().animator;
@@ -361,6 +356,16 @@ namespace Tests
             Engine.Frames(10, 0.02f);
             Assert.Equal(8f - 20f * 0.2f, mover.speedY, 3);
             Assert.True(go.transform.position.y > 1f);
+            Engine.Frames(25, 0.02f);
+            float y = go.transform.position.y;
+            Engine.Frame(0.02f);
+            Assert.Equal(y + (8f - 20f * 0.72f) * 0.02f, go.transform.position.y, 3);
+            Assert.True(mover.isJumping);
+            go.transform.position = new Vector3(0, 0.05f, 0);
+            cc.isGrounded = true;
+            Engine.Frames(6, 0.02f);
+            Assert.True(animator.GetCurrentAnimatorStateInfo(0).IsName("idle"));
+            Assert.False(mover.isJumping);
 
             mover.setHeight(1.2f);
             Assert.Equal(1.2f, cc.height);
