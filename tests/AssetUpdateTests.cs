@@ -42,7 +42,7 @@ namespace Tests
             Application.dataPath = Path.Combine(temp, "game.apk");
             server = new FileServer(Path.Combine(temp, "www"));
             Host.Start();
-            url = Global.Get<Config>().fileServerUrl = server.Url;
+            url = server.Url;
             AssetUpdateManager.dlRsMd5Set.Clear();
         }
 

@@ -61,6 +61,9 @@ namespace Tests
             return go.AddComponent<T>();
         }
 
+        /// <summary>A click on the dialog's button of that name, wired in its prefab.</summary>
+        static void Click(Component dialog, string button) => dialog.transform.Find(button).GetComponent<UIButton>().OnClick();
+
         static List<T> Children<T>(Component parent, string name, int count) where T : Component =>
             Enumerable.Range(0, count).Select(i => Child<T>(parent, name + i)).ToList();
 
@@ -148,20 +151,21 @@ namespace Tests
         {
             var prefab = Hidden<DialogBuyWeapon>("DialogBuyWeapon");
             (prefab.spriteIcon, prefab.money, prefab.label) = (Child<UISprite>(prefab, "icon"), Child<UISprite>(prefab, "money"), Child<UILabel>(prefab, "price"));
+            Child<UIButton>(prefab, "buy").onClick.Add(new EventDelegate(prefab.Buy));
             Resources.Register("prefabs/ui/dialog/DialogBuyWeapon", prefab.gameObject);
             data.PlayerInfo.Gem = 200;
             gm.ShowDialogBuyWeapon(1003);
             var dialog = gm.GetComponentsInChildren<DialogBuyWeapon>().Single();
             Assert.Equal(new[] { "icon_mp5", "icon_gem", "200" }, new[] { dialog.spriteIcon.spriteName, dialog.money.spriteName, dialog.label.text });
             Assert.True(dialog.spriteIcon.pixelPerfect);
-            dialog.Buy();
+            Click(dialog, "buy");
             Assert.True(dialog == null);
             var change = Sent(1).Single().PlayerInfoUpdateSyncReq.ChangeWeaponData;
             Assert.Equal(("BuyWeaponData", 1003), (change.Type.ToString(), change.WeaponId));
 
             gm.ShowDialogBuyWeapon(1004);
             dialog = gm.GetComponentsInChildren<DialogBuyWeapon>().Single();
-            dialog.Buy();
+            Click(dialog, "buy");
             Assert.True(dialog == null);
             Assert.Equal(new[] { "DialogGemInfo(Clone)" }, Opened());
             Assert.Single(Sent(0));
@@ -183,6 +187,8 @@ namespace Tests
             (prefab.spritePrice, prefab.spriteIcon, prefab.spriteBg) = (Child<UISprite>(prefab, "currency"), Child<UISprite>(prefab, "icon"), Child<UISprite>(prefab, "bg"));
             prefab.chipObj = Child<UISprite>(prefab, "chip").gameObject;
             prefab.chipObj.SetActive(false);
+            Child<UIButton>(prefab, "buy").onClick.Add(new EventDelegate(prefab.BuyAction));
+            Child<UIButton>(prefab, "shop").onClick.Add(new EventDelegate(prefab.ShopAction));
             Resources.Register("prefabs/ui/dialog/DialogBuyFragments", prefab.gameObject);
             Resources.Register("prefabs/ui/menu/ShopNewMenu", Hidden<ShellMenu>("ShopNewMenu").gameObject);
 
@@ -194,16 +200,16 @@ namespace Tests
             Assert.Equal(new[] { "icon_gem", "icon_m1911", "itemBg2" }, new[] { dialog.spritePrice.spriteName, dialog.spriteIcon.spriteName, dialog.spriteBg.spriteName });
             Assert.True(dialog.chipObj.activeSelf);
 
-            dialog.BuyAction();
+            Click(dialog, "buy");
             Assert.Contains("DialogGemInfo(Clone)", Opened());
-            dialog.ShopAction();
+            Click(dialog, "shop");
             ShellMenu shop = gm.menuMap[E_MenuType.ShopNewMenu];
             Assert.Equal((true, 1), (shop.gameObject.activeInHierarchy, shop.headerIndex));
             Assert.Same(dialog, gm.dialogBuyFragments);
             Assert.Empty(Sent(0));
 
             data.PlayerInfo.Gem = 20;
-            dialog.BuyAction();
+            Click(dialog, "buy");
             ItemData bought = Sent(1).Single().PlayerInfoUpdateSyncReq.ChangeItemData.ItemData;
             Assert.Equal((301, 4), (bought.Id, bought.Num));
             Assert.True(dialog == null);

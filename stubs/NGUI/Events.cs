@@ -15,6 +15,16 @@ public class EventDelegate
         callback = call;
     }
 
+    /// <summary>
+    /// As Unity serializes a target and a method: bound to the clone of its target when that is in
+    /// the cloned hierarchy (map: original to clone), else this one.
+    /// </summary>
+    internal EventDelegate Bound(Dictionary<object, object> map)
+    {
+        if (callback == null || callback.Target == null || !map.TryGetValue(callback.Target, out object target)) return this;
+        return new EventDelegate((Callback)System.Delegate.CreateDelegate(typeof(Callback), target, callback.Method));
+    }
+
     public void Execute()
     {
         if (callback != null) callback();

@@ -74,7 +74,8 @@ namespace UnityEngine
         /// <summary>
         /// Copies what Unity serializes: public fields (not delegates), and the engine's and NGUI's
         /// public settable properties; arrays and lists are new ones, and references into the cloned
-        /// hierarchy point at the clones. The Transform's pose comes with the hierarchy.
+        /// hierarchy, an EventDelegate's target too, point at the clones. The Transform's pose comes
+        /// with the hierarchy.
         /// </summary>
         static void CopyFields(Component from, Component to, Dictionary<object, object> map)
         {
@@ -98,6 +99,7 @@ namespace UnityEngine
         {
             if (value == null) return null;
             if (map.TryGetValue(value, out object mapped)) return mapped;
+            if (value is EventDelegate call) return call.Bound(map);
             if (value is Array array)
             {
                 var copy = Array.CreateInstance(array.GetType().GetElementType(), array.Length);

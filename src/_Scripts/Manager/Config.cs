@@ -3,7 +3,7 @@ using UnityEngine;
 namespace _Scripts.Manager
 {
     /// <summary>
-    /// 配置: the client's version and the addresses of the game server and the file server.
+    /// 配置: the client's version and the address of the game server.
     /// </summary>
     public class Config : MonoBehaviour
     {
@@ -13,9 +13,5 @@ namespace _Scripts.Manager
         /// </summary>
         public string serverHost = "127.0.0.1";
         public int serverPort = 7100;
-        /// <summary>
-        /// 资源服务器地址
-        /// </summary>
-        public string fileServerUrl = "http://127.0.0.1:8000/";
     }
 }
