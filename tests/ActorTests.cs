@@ -118,6 +118,9 @@ namespace Tests
             Assert.Contains("FX_guide_campA(Clone)", children);
             Assert.DoesNotContain("FX_guide_campB(Clone)", children);
             Assert.Null(trap.GetComponent<HpInfoManager>());
+            TrapActor unlisted = Trap(3, 99, TrapData.Types.State.Inactive);
+            Assert.Equal(1, unlisted.transform.childCount);
+            UnityEngine.Object.DestroyImmediate(unlisted.gameObject);
 
             MyPlayerActor player = Player(new Vector3(0, 0, -2));
             Engine.Frames(10, 0.1f);
@@ -250,18 +253,21 @@ namespace Tests
             Assert.True(monster.navMeshAgent.hasPath);
             monster.animator.Play("act_301");
             Engine.Frame(0.1f);
-            Assert.False(monster.navMeshAgent.hasPath);
             Vector3 at = monster.transform.position;
             Engine.Frames(5, 0.1f);
             Assert.Equal(at, monster.transform.position);
-
             monster.animator.Play("idle");
+            Engine.Frames(60, 0.1f);
+            Assert.Equal(new Vector3(20, 0, 0), monster.transform.position);
+
             mover.setNavAim(25, 0, 0, 0, 0, true);
             Engine.Frame(0.1f);
             Assert.True(monster.navMeshAgent.hasPath);
             monster.isDead = true;
             Engine.Frame(0.1f);
-            Assert.False(monster.navMeshAgent.hasPath);
+            at = monster.transform.position;
+            Engine.Frames(5, 0.1f);
+            Assert.Equal(at, monster.transform.position);
         }
 
         [Fact]

@@ -39,6 +39,12 @@ namespace Tests
             Assert.Equal(Msg.ContentOneofCase.Gameplay, parsed.ContentCase);
             Assert.Equal(9, parsed.Gameplay.TrapAction.TrapId);
             Assert.Contains("\"trapAction\"", parsed.ToString());
+
+            var into = new PlayerInfo { ActorData = new ActorData { State = { { 1, new RoleStateData { TimeUntil = 5 } } } } };
+            into.MergeFrom(new PlayerInfo { ActorData = new ActorData { State = { { 1, new RoleStateData { TimeUntil = 9 } } } }, InventoryData = info.InventoryData });
+            into.MergeFrom(info);
+            Assert.Equal(9, into.ActorData.State[1].TimeUntil);
+            Assert.Equal(4, into.InventoryData.Items[2001].Num);
         }
     }
 }

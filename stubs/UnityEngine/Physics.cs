@@ -90,6 +90,7 @@ namespace UnityEngine
     public sealed class NavMeshAgent : Behaviour, ITicking
     {
         Vector3? target;
+        bool stopped;
 
         public float speed { get; set; } = 3.5f;
         public float radius { get; set; } = 0.5f;
@@ -112,14 +113,20 @@ namespace UnityEngine
             return true;
         }
 
+        /// <summary>Halts on the path, which is kept; only Resume moves the agent again.</summary>
         public void Stop()
         {
-            hasPath = false;
+            stopped = true;
+        }
+
+        public void Resume()
+        {
+            stopped = false;
         }
 
         void ITicking.Tick(float dt)
         {
-            if (!hasPath || !enabled) return;
+            if (!hasPath || stopped || !enabled) return;
             Vector3 gap = target.Value - transform.position;
             float step = speed * dt;
             if (gap.magnitude <= step)

@@ -209,6 +209,9 @@ namespace _Scripts.Components.Actor {
         /// </summary>
         public bool isNeedShowMissionSign(int refreshId) {
             SceneRefresh refresh = SceneCsv.GetSceneRefresh(refreshId);
+            if(refresh == null) {
+                return false;
+            }
             DataManager dm = Global.Get<DataManager>();
             //main
             foreach(KeyValuePair<int, _Scripts.Net.Protobuf.MissionProcess> pair in dm.PlayerInfo.MissionData.CurrentMissions) {

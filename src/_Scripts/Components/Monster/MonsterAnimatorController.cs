@@ -11,7 +11,7 @@ namespace _Scripts.Components.Monster {
     /// </summary>
     public class MonsterAnimatorController : AnimatorController {
         public void RemoveFreestyleAnimation() {
-            if (standByAnimation == null) return; 
+            if (getStandbyAnimation() == null) return; 
             standByAnimation.freestyleActId = 0;
         }
 

@@ -70,6 +70,7 @@ namespace _Scripts.Components.Monster {
                 }
                 return;
             }
+            actor.navMeshAgent.Resume();
             switch(syncState) {
                 case SyncState.over:
                     IsMoveAnimContinue = false;

@@ -478,7 +478,7 @@ namespace _Scripts.Net.Protobuf {
       }
       // Map entries from other overwrite keys already present here, and keys that exist only here
       // stay.
-      state_.Add(other.state_);
+      state_.MergeFrom(other.state_);
       if (other.IsBattle != false) {
         IsBattle = other.IsBattle;
       }

@@ -145,11 +145,11 @@ namespace _Scripts.Net.Protobuf {
       if (other == null) {
         return;
       }
-      // MapField.Add adds each entry by key, so a key already present in this map makes it throw
-      // rather than overwrite. Repeated fields are appended.
-      items_.Add(other.items_);
-      weapons_.Add(other.weapons_);
-      dressUps_.Add(other.dressUps_);
+      // Map entries from other overwrite keys already present in this map. Repeated fields are
+      // appended.
+      items_.MergeFrom(other.items_);
+      weapons_.MergeFrom(other.weapons_);
+      dressUps_.MergeFrom(other.dressUps_);
       eqiups_.Add(other.eqiups_);
     }
 
@@ -462,7 +462,7 @@ namespace _Scripts.Net.Protobuf {
       if (other == null) {
         return;
       }
-      currentMissions_.Add(other.currentMissions_);
+      currentMissions_.MergeFrom(other.currentMissions_);
       finishedMissions_.Add(other.finishedMissions_);
     }
 

@@ -577,16 +577,16 @@ namespace _Scripts.Net.Protobuf {
         }
         ShopData.MergeFrom(other.ShopData);
       }
-      // Map entries from the other message are added into this map. Keys already present here are
-      // not removed.
-      events_.Add(other.events_);
+      // Map entries from the other message are added into this map, replacing those under the same
+      // key. Keys present only here are not removed.
+      events_.MergeFrom(other.events_);
       if (other.dailyMissionData_ != null) {
         if (dailyMissionData_ == null) {
           dailyMissionData_ = new global::_Scripts.Net.Protobuf.DailyMissionData();
         }
         DailyMissionData.MergeFrom(other.DailyMissionData);
       }
-      achievementData_.Add(other.achievementData_);
+      achievementData_.MergeFrom(other.achievementData_);
       if (other.LastGroupMailTimestamp != 0L) {
         LastGroupMailTimestamp = other.LastGroupMailTimestamp;
       }
