@@ -61,18 +61,24 @@ public class UIArrowActionControl : MonoBehaviour
             curTime -= Time.deltaTime;
             if (curTime <= 0 || GetMovie().IsPlay())
             {
-                // A playing movie hides the arrow without starting the fade.
+                // A playing movie hides the arrow without starting the fade; the timer runs on.
                 if(curTime <= 0)
                 {
                     tweenAlpha.ResetToBeginning();
                     tweenAlpha.enabled = true;
                 }
-                    this.gameObject.SetActive(false);
+                else
+                    widget.enabled = false;
             }
             else
             {
-                this.gameObject.SetActive(true);
+                widget.enabled = true;
             }
+        }
+        else if (!tweenAlpha.enabled)
+        {
+            // The fade is over: the arrow is no longer showing.
+            this.gameObject.SetActive(false);
         }
 
     }

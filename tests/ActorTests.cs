@@ -413,17 +413,20 @@ namespace Tests
             Engine.Frames(13, 0.1f);
             Assert.True(arrow.isShowing());
             Engine.Frame(0.1f);
-            Assert.False(arrow.isShowing());
             Assert.True(fade.enabled);
+            Engine.Frames(11, 0.1f);
+            Assert.Equal(0f, arrowObject.GetComponent<UISprite>().alpha);
+            Assert.False(arrow.isShowing());
 
             arrow.show(7, enemy);
             movie.isPlaying = true;
             Engine.Frame(0.1f);
-            Assert.False(arrow.isShowing());
+            Assert.False(arrowObject.GetComponent<UISprite>().enabled);
             movie.isPlaying = false;
-            arrow.show(7, enemy);
-            enemy.isDead = true;
             Engine.Frame(0.1f);
+            Assert.True(arrowObject.GetComponent<UISprite>().enabled);
+            enemy.isDead = true;
+            Engine.Frames(12, 0.1f);
             Assert.False(arrow.isShowing());
         }
     }

@@ -185,10 +185,11 @@ namespace Tests
             data.SyncServerTime(now - 2 * Hour); // the same period, 4:00 to 16:00
             Assert.Equal(index, shop.GetFlashSaleIndex());
 
+            int[] limits = { new[] { 1, 3 }[index[0]], new[] { 1, 1 }[index[1]], 1 };
+            Assert.Equal(limits[0], shop.GetFlashSaleRemain(1));
             var flash = new FlashSaleData { StartTime = data.GetCurrentSeverTime() - HelperUtil.flashSaleDay };
             data.PlayerInfo.ShopData.FlashSaleData = flash;
             Assert.False(shop.IsOutOfFlashSale());
-            int[] limits = { new[] { 1, 3 }[index[0]], new[] { 1, 1 }[index[1]], 1 };
             Assert.Equal(limits[0], shop.GetFlashSaleRemain(1));
             flash.PurcahseHistory.Add(1, limits[0]);
             flash.PurcahseHistory.Add(2, limits[1]);

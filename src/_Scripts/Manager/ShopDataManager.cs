@@ -212,7 +212,7 @@ namespace _Scripts.Manager
             int randStandard = 1000000;
             // The draw is scaled to millionths and each box's per×100 is added up, so per is read
             // in units of 1/10000. When nothing reaches the draw, the result keeps Id -1.
-            int randIndex = FakeRand.GetRandom100(fakeSeed, fakeNum++) * randStandard;
+            int randIndex = FakeRand.GetRandom100(fakeSeed, fakeNum++) * randStandard / 100;
             int numStandard = 0;
 
             for (int i = 0; i < ids.Count; i++)
@@ -576,9 +576,9 @@ namespace _Scripts.Manager
             Net.Protobuf.FlashSaleData data = Global.Get<DataManager>().PlayerInfo.ShopData.FlashSaleData;
 
             int[] indexs = GetFlashSaleIndex();
-            // index is 1-based, and slot 1 maps to indexs[0]. Without a purchase record, the full
-            // limit remains.
-            if (data.PurcahseHistory.ContainsKey(index))
+            // index is 1-based, and slot 1 maps to indexs[0]. Without flash sale data or a purchase
+            // record, the full limit remains.
+            if (data != null && data.PurcahseHistory.ContainsKey(index))
             {
                 return InventoryCsv.GetFlashSale(index).limitNum[indexs[index - 1]] - data.PurcahseHistory[index];
             }

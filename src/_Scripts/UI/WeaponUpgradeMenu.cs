@@ -89,7 +89,6 @@ namespace _Scripts.UI
 
                     if (UiRoot.Get().gameManager.ProposeClick())
                     {
-                        AudioManager.instance.play(AudioManager.AUDIO_TYPE.UI_button);
                         UiRoot.Get().gameManager.ShowDialogBuyWeapon(CurrentId);
                     }
                 }));
@@ -143,7 +142,6 @@ namespace _Scripts.UI
 
                     if (UiRoot.Get().gameManager.ProposeClick())
                     {
-                        AudioManager.instance.play(AudioManager.AUDIO_TYPE.UI_button);
                         if (Global.Get<WeaponDataManager>().CanGen(CurrentId))
                         {
                             manager.GenWeapon(CurrentId);
