@@ -217,11 +217,19 @@ namespace Tests
             Assert.False(CopyToPersistentPath.NeedCopyResources());
             Application.platform = RuntimePlatform.Android;
             Assert.True(CopyToPersistentPath.NeedCopyResources());
-            Assert.Equal(Global.Get<Config>().version, LocalDataManager.GetLocalData(LocalDataType.Version));
-            Assert.False(CopyToPersistentPath.NeedCopyResources());
-            Assert.False(Directory.Exists(root + "/Cfg"));
+            Assert.True(CopyToPersistentPath.NeedCopyResources());
+            using (ZipArchive zip = ZipFile.Open(Application.dataPath, ZipArchiveMode.Update)) zip.GetEntry("assets/Cfg/Shop.csv").Delete();
             CopyToPersistentPath.CopyResources();
-            Until(() => File.Exists(root + "/Cfg/Shop.csv"));
+            Until(() => File.Exists(root + "/Csv/Monster.bundle"));
+            for (int i = 0; i < 20; i++, Thread.Sleep(10)) Engine.Frame();
+            Assert.False(File.Exists(root + "/Cfg/Shop.csv"));
+            Assert.True(CopyToPersistentPath.NeedCopyResources());
+
+            File.Delete(Application.dataPath);
+            Package(("Csv/Monster.bundle", "AssetBundle text Monster\nid\n1\n"), ("Cfg/Shop.csv", "id\n2\n"));
+            CopyToPersistentPath.CopyResources();
+            Until(() => !CopyToPersistentPath.NeedCopyResources());
+            Assert.Equal(Global.Get<Config>().version, LocalDataManager.GetLocalData(LocalDataType.Version));
             Assert.Equal("AssetBundle text Monster\nid\n1\n", File.ReadAllText(root + "/Csv/Monster.bundle"));
             Assert.Equal("id\n2\n", File.ReadAllText(root + "/Cfg/Shop.csv"));
         }

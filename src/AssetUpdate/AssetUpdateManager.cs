@@ -263,9 +263,10 @@ namespace AssetUpdate
             {                
                 MyFileUtil.CheckPath(info.CurDownloadUrlInfo.LocalPath);
                 MyFileUtil.DeleteFile(info.CurDownloadUrlInfo.LocalPath);
-                FileStream fs = new FileStream(info.CurDownloadUrlInfo.LocalPath, FileMode.Create);                
-                fs.Write(info.curWWW.bytes, 0, info.curWWW.size);
-                fs.Close();
+                using (FileStream fs = new FileStream(info.CurDownloadUrlInfo.LocalPath, FileMode.Create))
+                {
+                    fs.Write(info.curWWW.bytes, 0, info.curWWW.size);
+                }
                 mAlreadyDownloadSize += info.curWWW.size;
                 OnDownLoadFile(info, true);
             }
@@ -280,6 +281,7 @@ namespace AssetUpdate
         public void OnDownLoadFile(DownloadingFileInfo info,bool isSuccess)
         {
             info.IsDownloading = false;
+            info.curWWW.Dispose();
             info.curWWW = null; //使用完WWW必须释放掉，否则文件不会关闭，显卡占用量就会越来大，只有手机重启才释放掉
             if (!isSuccess)
             {
@@ -346,6 +348,7 @@ namespace AssetUpdate
             {
                 if (mCurDownloadingInfo[i].curWWW != null)
                 {
+                    mCurDownloadingInfo[i].curWWW.Dispose();
                     mCurDownloadingInfo[i].curWWW = null;
                 }
             }

@@ -468,7 +468,6 @@ namespace AssetUpdate
             }
             else
             {
-                LocalDataManager.SetVersion(strVersion);
                 return true;
             }
         }
@@ -489,6 +488,10 @@ namespace AssetUpdate
 
         private static void LoadFiles(FileUtil.WWWFileInfo fileInfo)
         {
+            if (fileInfo.content == null)
+            {
+                return;
+            }
             string s = System.Text.Encoding.Default.GetString(fileInfo.content);
             relativePaths = s.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             loadFileCoroutine = LoadFiles();
@@ -511,12 +514,18 @@ namespace AssetUpdate
                 FileUtil.WWWReadFile(streamPath + currRelativePath, OnFileLoadOver);
                 yield return null;
             }
+            // 全部写完才记下版本，中途失败下次启动重新拷贝
+            LocalDataManager.SetVersion(Global.Get<Config>().version);
         }
 
         static string currRelativePath;
 
         private static void OnFileLoadOver(FileUtil.WWWFileInfo fileInfo)
         {
+            if (fileInfo.content == null)
+            {
+                return;
+            }
             FileUtil.WriteLocalFile(fileInfo.content, toPath + currRelativePath);
 
             loadFileCoroutine.MoveNext();

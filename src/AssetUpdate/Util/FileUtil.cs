@@ -14,6 +14,7 @@ namespace AssetUpdate.Util
     {
         public class WWWFileInfo
         {
+            /// <summary>Null when the read failed.</summary>
             public byte[] content;
         }
 
@@ -51,7 +52,7 @@ namespace AssetUpdate.Util
         {
             WWW www = new WWW(url);
             yield return www;
-            callback(new WWWFileInfo { content = www.bytes });
+            callback(new WWWFileInfo { content = www.error == null ? www.bytes : null });
         }
     }
 }
