@@ -90,20 +90,33 @@ public class ShakeController : MonoBehaviour
     {
         if(isFirstStep)
         {
-            step = 0;
-            step_r = 0;
+            // Only the channel being started is reset.
+            if(shakeType == ShakeType.Position)
+            {
+                step = 0;
+            }
+            else
+            {
+                step_r = 0;
+            }
             if (resetPostion)
             {
-                // Only a segment still in progress is undone; a finished one keeps its accumulated
-                // offset.
-                if(curShakeTime < shakeTime)
+                // Only a segment still in progress is undone; a finished one keeps its offset on the
+                // transform, and the sum starts again from zero.
+                if(shakeType == ShakeType.Position)
                 {
-                    m_transform.localPosition -= baseLoaction;
+                    if(curShakeTime < shakeTime)
+                    {
+                        m_transform.localPosition -= baseLoaction;
+                    }
                     baseLoaction = Vector3.zero;
                 }
-                if(curShakeTime_r < shakeTime_r)
+                else
                 {
-                    m_transform.localEulerAngles -= baseRotation;
+                    if(curShakeTime_r < shakeTime_r)
+                    {
+                        m_transform.localEulerAngles -= baseRotation;
+                    }
                     baseRotation = Vector3.zero;
                 }
                 
@@ -217,7 +230,7 @@ public class ShakeController : MonoBehaviour
                         {
                             methodHere = Method.EaseOut;
                         }
-                        else if (method == Method.EaseOut)
+                        else if (methodHere == Method.EaseOut)
                         {
                             methodHere = Method.EaseIn;
                         }
@@ -243,7 +256,7 @@ public class ShakeController : MonoBehaviour
 
         float tempshakeTime = curShakeTime + Time.deltaTime;
         Vector3 tempV3;
-        // Clamping makes the eased increments add up to exactly shakeV3 even when the last frame
+        // Clamping makes the increments add up to exactly shakeV3 even when the last frame
         // runs past the duration.
         float fromT = Mathf.Clamp01(curShakeTime / shakeTime);
         float toT = Mathf.Clamp01(tempshakeTime / shakeTime);
@@ -263,8 +276,8 @@ public class ShakeController : MonoBehaviour
         else
         {
             // Same rate every frame. With shakeTime 0.2 and a 0.02 s frame, each step is a tenth
-            // of shakeV3.
-            tempV3 = Time.deltaTime / shakeTime * shakeV3;
+            // of shakeV3; the last one stops at the duration.
+            tempV3 = (toT - fromT) * shakeV3;
         }
         curShakeTime = tempshakeTime;
        
@@ -343,7 +356,7 @@ public class ShakeController : MonoBehaviour
                         {
                             methodHere = Method.EaseOut;
                         }
-                        else if (method_r == Method.EaseOut)
+                        else if (methodHere == Method.EaseOut)
                         {
                             methodHere = Method.EaseIn;
                         }
@@ -363,10 +376,10 @@ public class ShakeController : MonoBehaviour
 
                 }
             }
+            // The chained segment starts moving on the following frame.
+            return;
         }
 
-        // The position channel returns at this point, but this one does not. A segment chained
-        // above therefore starts moving in this same frame.
         float tempshakeTime = curShakeTime_r + Time.deltaTime;
         Vector3 tempV3;
         float fromT = Mathf.Clamp01(curShakeTime_r / shakeTime_r);
@@ -382,7 +395,7 @@ public class ShakeController : MonoBehaviour
         }
         else
         {
-            tempV3 = Time.deltaTime / shakeTime_r * shakeV3_r;
+            tempV3 = (toT - fromT) * shakeV3_r;
         }
         curShakeTime_r = tempshakeTime;
         m_transform.localEulerAngles += tempV3;

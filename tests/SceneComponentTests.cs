@@ -101,6 +101,16 @@ namespace Tests
             Assert.Equal(0f, RunShake(turn, new Vector3(8, 0, 0), ShakeController.Style.bournd, ShakeController.ShakeType.Rotation, out min, out max), 2);
             Assert.Equal(8f, max, 2);
             Assert.Equal(Vector3.zero, turn.transform.localPosition);
+            turn.addShootShakeAction(new Vector3(8, 0, 0), 0.5f, ShakeController.Method.Linear, ShakeController.Style.bournd, 0, ShakeController.ShakeType.Rotation);
+            Engine.Frames(8, 0.125f);
+            Assert.Equal(8f, Signed(turn.transform.localEulerAngles.x), 2);
+
+            shake.transform.localPosition = Vector3.zero;
+            shake.addShootShakeAction(new Vector3(1, 0, 0), 0.5f, ShakeController.Method.Linear, ShakeController.Style.bournd, 0.25f);
+            Engine.Frames(3, 0.2f);
+            Assert.Equal(1f, shake.transform.localPosition.x, 3);
+            Engine.Frames(4, 0.2f);
+            Assert.Equal(0f, shake.transform.localPosition.x, 3);
         }
 
         [Fact]
@@ -115,6 +125,13 @@ namespace Tests
             Assert.Equal(0f, shake.transform.localPosition.y, 3);
             Engine.Frames(8, 0.125f);
             Assert.Equal(new Vector3(1, 0, 0), shake.transform.localPosition);
+
+            shake.addShootShakeAction(new Vector3(8, 0, 0), 0.5f, ShakeController.Method.Linear, ShakeController.Style.bournd, 0.25f, ShakeController.ShakeType.Rotation);
+            Engine.Frames(2, 0.125f);
+            shake.addShootShakeAction(new Vector3(0, 0, 1), 0.5f);
+            Engine.Frames(12, 0.125f);
+            Assert.Equal(0f, Signed(shake.transform.localEulerAngles.x), 2);
+            Assert.Equal(new Vector3(1, 0, 1), shake.transform.localPosition);
         }
 
         [Fact]
