@@ -30,7 +30,7 @@ namespace _Scripts.Manager
 				if (shopdata == null)
 				{
 					// With no shop data, the full refresh period in whole hours is returned.
-					return (int)refreshTime / hour;
+					return refreshTime / hour;
 				}
 				// The time left until the next multiple of refreshTime after StartTime, in whole
 				// hours, rounded down. For example, with refresh 24h, start at hour 30 and now at
@@ -39,13 +39,13 @@ namespace _Scripts.Manager
 			}
 			else
 			{
-                PrivateShopData shopdata2;
-				Global.Get<DataManager>().PrivateShops.TryGetValue(id, out shopdata2);
-				if (shopdata2 == null)
+                PrivateShopData shopdata;
+				Global.Get<DataManager>().PrivateShops.TryGetValue(id, out shopdata);
+				if (shopdata == null)
 				{
-					return (int)refreshTime / hour;
+					return refreshTime / hour;
 				}
-				return (int)((shopdata2.StartTime / refreshTime + 1) * refreshTime - curTime) / hour;
+				return (int)((shopdata.StartTime / refreshTime + 1) * refreshTime - curTime) / hour;
 			}
 			
 		}
@@ -58,11 +58,11 @@ namespace _Scripts.Manager
 		{
 			long curTime = Global.Get<DataManager>().GetCurrentSeverTime();
 			int refreshTime = ShopCsv.GetRefresh(id);
-            PrivateShopData shopdata2;
-			Global.Get<DataManager>().PrivateShops.TryGetValue(id, out shopdata2);
+            PrivateShopData shopdata;
+			Global.Get<DataManager>().PrivateShops.TryGetValue(id, out shopdata);
             // The shop is current only while StartTime and now fall in the same refresh period,
             // counted from time zero; missing data counts as out of date.
-            if (shopdata2 != null && (shopdata2.StartTime / refreshTime == curTime / refreshTime))
+            if (shopdata != null && (shopdata.StartTime / refreshTime == curTime / refreshTime))
 			{
 				return false;
 			}
@@ -84,9 +84,9 @@ namespace _Scripts.Manager
         public ItemData GetPrivateShopPrice(int shopId, ShopItemData item)
 		{
             List<int> shopSales = ShopCsv.GetShopSales(shopId);
-            ItemData priceItem1 = new ItemData();
+            ItemData priceItem = new ItemData();
             Debug.Log("shop dont have error this item!!");
-            return priceItem1;
+            return priceItem;
 		}
 		
 		/// <summary>
@@ -99,9 +99,9 @@ namespace _Scripts.Manager
 		{
 			long curTime = Global.Get<DataManager>().GetCurrentSeverTime();
 			int refreshTime = ShopCsv.GetRefresh(id);
-            SaleShopData shopdata2;
-			Global.Get<DataManager>().SaleShops.TryGetValue(id, out shopdata2);
-            if (shopdata2 != null && (shopdata2.StartTime / refreshTime == curTime / refreshTime))
+            SaleShopData shopdata;
+			Global.Get<DataManager>().SaleShops.TryGetValue(id, out shopdata);
+            if (shopdata != null && (shopdata.StartTime / refreshTime == curTime / refreshTime))
 			{
 				return false;
 			}
@@ -531,7 +531,7 @@ namespace _Scripts.Manager
             Net.Protobuf.FlashSaleData flashSaleData = Global.Get<DataManager>().PlayerInfo.ShopData.FlashSaleData;
             //刷新时间
             long curTime = Global.Get<DataManager>().GetCurrentSeverTime() - HelperUtil.flashSaleDay;
-            int refreshTime = GlobalCsv.Get().concenssionalSaleInterval * 1000 * 60 * 60;//12h
+            int refreshTime = GlobalCsv.Get().concenssionalSaleInterval * hour;//12h
             if (flashSaleData != null && (flashSaleData.StartTime / refreshTime == curTime / refreshTime))
 			{		//看看是不是在12小时以类
                 return false;
@@ -544,7 +544,7 @@ namespace _Scripts.Manager
             //获取系统时间，与IsOutOfFlashSale取同一段时间
             long serverTime = Global.Get<DataManager>().GetCurrentSeverTime() - HelperUtil.flashSaleDay;
             //每12小时刷新一次
-            int refreshTime = GlobalCsv.Get().concenssionalSaleInterval * 1000 * 60 * 60;
+            int refreshTime = GlobalCsv.Get().concenssionalSaleInterval * hour;
             //这个种子应该取自12小时刷新一次的那段时间
             int fakeSeed = (int)((serverTime / refreshTime) % 100);
 
