@@ -31,8 +31,7 @@ namespace _Scripts.Manager
                 Application.LoadLevel("change_scene");
                 return null;
             }
-            AsyncOperation ao = Application.LoadLevelAsync(useTransient ? "change_scene" : TargetSceneName);
-            return ao;
+            return Application.LoadLevelAsync(useTransient ? "change_scene" : TargetSceneName);
         }
     }
     #endregion
