@@ -1,4 +1,4 @@
-// Namespaces that first-commit files import and that hold nothing.
+// Namespaces that files of the game import and that hold nothing.
 namespace _Scripts.Config { }
 namespace GameLogic { }
 namespace _Scripts.View { }
