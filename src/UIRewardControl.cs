@@ -29,8 +29,8 @@ public class UIRewardControl : UIBaseWindow
         tweens = GetComponentsInChildren<UITweener>();
 		base.Awake ();
         awardPrefeb = Global.Get<ResourceManager>().getUIItem("awardItem");
-		UIEventListener.SimpleGet(okButton).onClick += OKButtonOnClick;
-		UIEventListener.SimpleGet(back).onClick += OKButtonOnClick;
+		UIEventListener.Get(okButton).onClick += OKButtonOnClick;
+		UIEventListener.Get(back).onClick += OKButtonOnClick;
 	}
 
 	/// <summary>

@@ -37,13 +37,13 @@ public class UISettingWindow : UIBaseWindow
     public override void Awake()
     {
         base.Awake();
-        UIEventListener.SimpleGet(musicButton).onPress += MusicButtonPress;
-        UIEventListener.SimpleGet(soundButton).onPress += SoundButtonPress;
-        UIEventListener.SimpleGet(vibratingButton).onPress += VibratingButtonPress;
-		UIEventListener.SimpleGet(notificationButton).onPress += NotificationButtonPress;
-		UIEventListener.SimpleGet(autoRecoveryButton).onPress += AutoRecoveryButtonPress;
+        UIEventListener.Get(musicButton).onPress += MusicButtonPress;
+        UIEventListener.Get(soundButton).onPress += SoundButtonPress;
+        UIEventListener.Get(vibratingButton).onPress += VibratingButtonPress;
+		UIEventListener.Get(notificationButton).onPress += NotificationButtonPress;
+		UIEventListener.Get(autoRecoveryButton).onPress += AutoRecoveryButtonPress;
 
-        // Graphics and frame-rate buttons use UIEventListener.Get, the toggles use SimpleGet.
+        // Each list of level buttons shares one handler, which reads the pressed button's index.
         for (int i = 0; i < Graphics_buttons.Count; i++)
         {
             UIEventListener.Get(Graphics_buttons[i].gameObject).onPress += GraphicsOnPress;

@@ -1,6 +1,6 @@
 // Stand-ins for NGUI 3.x input: UIButton with its onClick list, EventDelegate, and
-// UIEventListener (Get, and SimpleGet that the game's NGUI copy adds, alike). The host clicks
-// or presses by invoking the listener's delegates, or OnClick on a button.
+// UIEventListener with Get. The host clicks or presses by invoking the listener's delegates, or
+// OnClick on a button.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -63,10 +63,5 @@ public class UIEventListener : MonoBehaviour
         UIEventListener listener = go.GetComponent<UIEventListener>();
         if (listener == null) listener = go.AddComponent<UIEventListener>();
         return listener;
-    }
-
-    public static UIEventListener SimpleGet(GameObject go)
-    {
-        return Get(go);
     }
 }
