@@ -83,10 +83,10 @@ public class ShakeController : MonoBehaviour
     }
 
     /// <summary>
-    /// x is the full offset of one segment and deltaTime its duration. isFirstStep false chains the
+    /// offset is one segment's full offset and duration its length. isFirstStep false chains the
     /// next segment internally, keeping step and the accumulated offset.
     /// </summary>
-    public void addShootShakeAction(Vector3 x, float deltaTime , Method methodKind = Method.Linear, Style styleKind = Style.Once, float secondStepTime = 0, ShakeType shakeType = ShakeType.Position, bool isFirstStep = true)
+    public void addShootShakeAction(Vector3 offset, float duration , Method methodKind = Method.Linear, Style styleKind = Style.Once, float secondStepTime = 0, ShakeType shakeType = ShakeType.Position, bool isFirstStep = true)
     {
         if(isFirstStep)
         {
@@ -130,8 +130,8 @@ public class ShakeController : MonoBehaviour
         // Any type other than Position goes to the rotation channel.
         if(shakeType == ShakeType.Position)
         {
-            shakeV3 = x;
-            shakeTime = deltaTime;
+            shakeV3 = offset;
+            shakeTime = duration;
             secondShakeTime = secondStepTime;
             method = methodKind;
             style = styleKind;
@@ -140,8 +140,8 @@ public class ShakeController : MonoBehaviour
         }
         else
         {
-            shakeV3_r = x;
-            shakeTime_r = deltaTime;
+            shakeV3_r = offset;
+            shakeTime_r = duration;
             secondShakeTime_r = secondStepTime;
             method_r = methodKind;
             style_r = styleKind;
@@ -175,29 +175,29 @@ public class ShakeController : MonoBehaviour
                 }
                 else
                 {
-                    Method mtoo = Method.Linear;
+                    Method mirrored = Method.Linear;
                     if (method == Method.EaseIn)
                     {
-                        mtoo = Method.EaseOut;
+                        mirrored = Method.EaseOut;
                     }
                     else if (method == Method.EaseOut)
                     {
-                        mtoo = Method.EaseIn;
+                        mirrored = Method.EaseIn;
                     }
                     else
                     {
-                        mtoo = Method.Linear;
+                        mirrored = Method.Linear;
                     }
                     // Chained with isFirstStep false so step and baseLoaction carry over between
                     // segments.
-                    addShootShakeAction(-shakeV3, secondShakeTime,mtoo,style,secondShakeTime,type,false);
+                    addShootShakeAction(-shakeV3, secondShakeTime,mirrored,style,secondShakeTime,type,false);
                     step = 1;
                 }
             }
             else if (style == Style.PingPong)
             {
                 // PingPong runs four segments. Each chained call swaps the two durations, and step
-                // 1 reuses the already negated offset. So x moves 0 to x to 0 to -x to 0 over
+                // 1 reuses the already negated offset. So an offset x moves 0 to x to 0 to -x to 0 over
                 // times T1, T2, T2, T1.
                 if (step == 3)
                 {
@@ -254,38 +254,38 @@ public class ShakeController : MonoBehaviour
             return;
         }
 
-        float tempshakeTime = curShakeTime + Time.deltaTime;
-        Vector3 tempV3;
+        float nextShakeTime = curShakeTime + Time.deltaTime;
+        Vector3 delta;
         // Clamping makes the increments add up to exactly shakeV3 even when the last frame
         // runs past the duration.
         float fromT = Mathf.Clamp01(curShakeTime / shakeTime);
-        float toT = Mathf.Clamp01(tempshakeTime / shakeTime);
+        float toT = Mathf.Clamp01(nextShakeTime / shakeTime);
 
         if (method == Method.EaseIn)
         {
             // Increment of 1-(1-t)^2 gives a fast start and a slow finish. From t 0 to 0.5 it
             // covers 0.75 of shakeV3.
-            tempV3 = ((1 - fromT) * (1 - fromT) - (1 - toT) * (1 - toT)) * shakeV3 ;
+            delta = ((1 - fromT) * (1 - fromT) - (1 - toT) * (1 - toT)) * shakeV3 ;
         }
         else if (method == Method.EaseOut)
         {
             // Increment of t^2 gives a slow start and a fast finish. From t 0 to 0.5 it covers
             // 0.25 of shakeV3.
-            tempV3 =  (toT * toT - fromT * fromT) * shakeV3;
+            delta =  (toT * toT - fromT * fromT) * shakeV3;
         }
         else
         {
             // Same rate every frame. With shakeTime 0.2 and a 0.02 s frame, each step is a tenth
             // of shakeV3; the last one stops at the duration.
-            tempV3 = (toT - fromT) * shakeV3;
+            delta = (toT - fromT) * shakeV3;
         }
-        curShakeTime = tempshakeTime;
+        curShakeTime = nextShakeTime;
        
         // Additive, so other changes made to localPosition during a shake are kept.
-        m_transform.localPosition += tempV3;
+        m_transform.localPosition += delta;
 
 
-        baseLoaction += tempV3;
+        baseLoaction += delta;
     }
 
 
@@ -306,20 +306,20 @@ public class ShakeController : MonoBehaviour
                 }
                 else
                 {
-                    Method mtoo = Method.Linear;
+                    Method mirrored = Method.Linear;
                     if (method_r == Method.EaseIn)
                     {
-                        mtoo = Method.EaseOut;
+                        mirrored = Method.EaseOut;
                     }
                     else if (method_r == Method.EaseOut)
                     {
-                        mtoo = Method.EaseIn;
+                        mirrored = Method.EaseIn;
                     }
                     else
                     {
-                        mtoo = Method.Linear;
+                        mirrored = Method.Linear;
                     }
-                    addShootShakeAction(-shakeV3_r, secondShakeTime_r, mtoo, style_r, secondShakeTime_r, type_r, false);
+                    addShootShakeAction(-shakeV3_r, secondShakeTime_r, mirrored, style_r, secondShakeTime_r, type_r, false);
                     step_r = 1;
                 }
             }
@@ -380,25 +380,25 @@ public class ShakeController : MonoBehaviour
             return;
         }
 
-        float tempshakeTime = curShakeTime_r + Time.deltaTime;
-        Vector3 tempV3;
+        float nextShakeTime = curShakeTime_r + Time.deltaTime;
+        Vector3 delta;
         float fromT = Mathf.Clamp01(curShakeTime_r / shakeTime_r);
-        float toT = Mathf.Clamp01(tempshakeTime / shakeTime_r);
+        float toT = Mathf.Clamp01(nextShakeTime / shakeTime_r);
 
         if (method_r == Method.EaseIn)
         {
-            tempV3 = ((1 - fromT) * (1 - fromT) - (1 - toT) * (1 - toT)) * shakeV3_r;
+            delta = ((1 - fromT) * (1 - fromT) - (1 - toT) * (1 - toT)) * shakeV3_r;
         }
         else if (method_r == Method.EaseOut)
         {
-            tempV3 = (toT * toT - fromT * fromT) * shakeV3_r;
+            delta = (toT * toT - fromT * fromT) * shakeV3_r;
         }
         else
         {
-            tempV3 = (toT - fromT) * shakeV3_r;
+            delta = (toT - fromT) * shakeV3_r;
         }
-        curShakeTime_r = tempshakeTime;
-        m_transform.localEulerAngles += tempV3;
-        baseRotation += tempV3;
+        curShakeTime_r = nextShakeTime;
+        m_transform.localEulerAngles += delta;
+        baseRotation += delta;
     }
 }
