@@ -50,17 +50,17 @@ public class UIRewardControl : UIBaseWindow
         }
         // Cleared on every call so rare ids from an earlier popup are not shown again.
         rareId.Clear();
-        bool flag = false;
+        bool hasBagItem = false;
         for (int i = 0; i < rewards.Length; i++)
         {
             if (_Scripts.CsvDataUtil.InventoryCsv.IsRareObj(rewards[i][0]))
             {
                 rareId.Add(rewards[i][0]);
             }
-            // Ids 1 and 2 never count toward the bag-full warning; any other id sets the flag.
-            if (rewards[i][0] != 1 && rewards[i][0] != 2)
+            // Money and gems never count toward the bag-full warning; any other id does.
+            if (rewards[i][0] != GoodsDataManager.MoneyId && rewards[i][0] != GoodsDataManager.GemId)
             {
-                flag = true;
+                hasBagItem = true;
             }
         }
 
@@ -71,7 +71,7 @@ public class UIRewardControl : UIBaseWindow
             tweens[i].PlayForward();
         }
 
-		if (Global.Get<GoodsDataManager>().IsBagFull()&&flag)
+		if (Global.Get<GoodsDataManager>().IsBagFull()&&hasBagItem)
 		{
             UiRoot.Get().gameManager.ShowBagFull();
 		}
