@@ -26,11 +26,7 @@ public class mvpShaderController : MonoBehaviour
 
           
             // Column vectors: model applies first, then view, then projection.
-            Matrix4x4 temp = P * V * M;
-
-
-
-            mat.SetMatrix("mvp", temp);
+            mat.SetMatrix("mvp", P * V * M);
         }
 
     }
