@@ -42,11 +42,11 @@ public class FlashSaleItem : MonoBehaviour
 		awardItem = new UIAwardItemManager[4];
 		var itemPrefab = Global.Get<ResourceManager>().getUIItem("awardItem");
 		for (int i = 0; i < 4; ++i) {
-			GameObject obj = Instantiate(itemPrefab) as GameObject;
-			awardItem[i] =  obj.GetComponent<UIAwardItemManager>();
-			obj.transform.parent = itemRoot;
-			obj.transform.localPosition = Vector3.zero;
-			obj.transform.localScale = Vector3.one;
+			GameObject item = Instantiate(itemPrefab) as GameObject;
+			awardItem[i] =  item.GetComponent<UIAwardItemManager>();
+			item.transform.parent = itemRoot;
+			item.transform.localPosition = Vector3.zero;
+			item.transform.localScale = Vector3.one;
 		}
 	}
 
@@ -74,13 +74,13 @@ public class FlashSaleItem : MonoBehaviour
 
 		// Remain is looked up by index + 1, so stock keys start at 1 while price strings and award
 		// ids start at 0.
-		int num = Global.Get<ShopDataManager>().GetFlashSaleRemain(index + 1);
-		if (num > 0) {
+		int remain = Global.Get<ShopDataManager>().GetFlashSaleRemain(index + 1);
+		if (remain > 0) {
 			buyNow.SetActive(true);
 			soldOut.SetActive(false);
 		}
 		else {
-			buyNow.gameObject.SetActive(false);
+			buyNow.SetActive(false);
 			soldOut.SetActive(true);
 		}
 		
@@ -100,8 +100,8 @@ public class FlashSaleItem : MonoBehaviour
 
 	public void BuyAction()
 	{
-		int num = Global.Get<ShopDataManager>().GetFlashSaleRemain(mIndex + 1);
-		if (num > 0) {
+		int remain = Global.Get<ShopDataManager>().GetFlashSaleRemain(mIndex + 1);
+		if (remain > 0) {
 			// Billing id is 6 + index, so offers 0..2 map to purchase ids 6..8; the remain check
 			// is repeated here because stock may have run out since Set.
 			Platform.Billing(6 + mIndex);

@@ -95,10 +95,10 @@ public class PoolManager : MonoBehaviour {
             }
             else
             {
-                GameObject g = Instantiate(go) as GameObject;
+                GameObject clone = Instantiate(go) as GameObject;
                 // A new clone gets its own PoolItem, so each item in the list belongs to one
                 // instance.
-                item = g.AddComponent<PoolItem>();
+                item = clone.AddComponent<PoolItem>();
                 round.Add(item);
             }
         }
