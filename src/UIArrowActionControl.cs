@@ -29,8 +29,7 @@ public class UIArrowActionControl : MonoBehaviour
         tweenAlpha = GetComponent<TweenAlpha>();
         tweenAlpha.enabled = false;
     }
-    Vector3 v1;
-    Vector3 v2;
+    Vector3 toTarget;
     private void Update()
     {
         if (curTime > 0)
@@ -42,15 +41,15 @@ public class UIArrowActionControl : MonoBehaviour
             }
             if (myPlayer != null && target != null)
             {
-                v1 = target.transform.position - myPlayer.position;
+                toTarget = target.transform.position - myPlayer.position;
                 // 不考虑Y方向，Y方向无意义
-                v1.y = 0;
-                v1 = v1.normalized;
+                toTarget.y = 0;
+                toTarget = toTarget.normalized;
                 // Undoes the camera's yaw so the direction is relative to where the camera faces.
                 // Negating Atan2 turns the UI clockwise: an enemy to the camera's right gives
                 // Atan2 = 90°, so z = −90.
-                Vector3 temp = Quaternion.Inverse(Quaternion.Euler(0, cameraTransform.eulerAngles.y, 0)) * v1;
-                transform.eulerAngles = new Vector3(0, 0, -Mathf.Atan2(temp.x, temp.z) * Mathf.Rad2Deg);
+                Vector3 relative = Quaternion.Inverse(Quaternion.Euler(0, cameraTransform.eulerAngles.y, 0)) * toTarget;
+                transform.eulerAngles = new Vector3(0, 0, -Mathf.Atan2(relative.x, relative.z) * Mathf.Rad2Deg);
                 if (target.isDead)
                 {
                     // Once decremented, the timer goes negative, so the fade starts this same

@@ -12,7 +12,7 @@ public class UIBoomLeftControl : MonoBehaviour
 	private float curLeftTime;
 	private int preTime = -1;
 
-	private float deltaTime = 5.0f;
+	private float duration = 5.0f;
 
 
 	void Awake()
@@ -42,7 +42,7 @@ public class UIBoomLeftControl : MonoBehaviour
 
 			// Fill is remaining over the full duration set by showLeftTime; for a 5 s bomb at 2.5
 			// s left it is 0.5. Clamping keeps the final negative step at zero.
-			uiSprite.fillAmount = Mathf.Clamp01(curLeftTime / deltaTime);
+			uiSprite.fillAmount = Mathf.Clamp01(curLeftTime / duration);
 		}
 	}
 
@@ -52,7 +52,7 @@ public class UIBoomLeftControl : MonoBehaviour
 		gameObject.SetActive(true);
 
 		curLeftTime = time;
-		deltaTime = time;
+		duration = time;
 	}
 	public void hideLeftTime()
 	{

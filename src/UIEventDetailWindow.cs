@@ -103,10 +103,10 @@ public class UIEventDetailWindow : UIBaseWindow
       
         myScoreLabel.text = Global.Get<DataManager>().getCurSceneEventScore()+"";
 
-        int l = leaderBoard.Records.Count;
+        int recordCount = leaderBoard.Records.Count;
     
        // rankName and rankScore must be at least as long as Records.
-       for  (int i =0; i < l; i++)
+       for  (int i =0; i < recordCount; i++)
         {
             rankName[i].text = leaderBoard.Records[i].Name;
             rankScore[i].text = leaderBoard.Records[i].Score.ToString();
@@ -116,7 +116,7 @@ public class UIEventDetailWindow : UIBaseWindow
         // only.
         for (int i = 0, e = rankContainer.Count; i < e; i++)
         {
-            if (i < l)
+            if (i < recordCount)
             {
                 rankContainer[i].alpha = 1;
             }
