@@ -359,9 +359,9 @@ namespace _Scripts.Net.Protobuf {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      // BagDataFieldNumber is 11, so this reads MessageTypes[11]. Changing that constant also
-      // changes which descriptor this property returns.
-      get { return global::_Scripts.Net.Protobuf.LogicReflection.Descriptor.MessageTypes[BagDataFieldNumber]; }
+      // Index 11 is this message's position in the file descriptor's message list; it has to stay
+      // in step with that list's order.
+      get { return global::_Scripts.Net.Protobuf.LogicReflection.Descriptor.MessageTypes[11]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
