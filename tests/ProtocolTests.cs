@@ -9,7 +9,7 @@ namespace Tests
     public class ProtocolTests
     {
         [Fact]
-        public void PlayerInfoAndMsgRoundTripThroughFirstCommitAndGeneratedClasses()
+        public void PlayerInfoAndMsgRoundTripThroughCheckedInAndGeneratedClasses()
         {
             var info = new PlayerInfo
             {
