@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D1_DownloadFilesChecksRetriesAndCallsBackOnce()
+        public void DownloadFilesChecksRetriesAndCallsBackOnce()
         {
             var body = new Dictionary<string, string> { { "Shop.csv", "id\n1\n" }, { "Goods.csv", "id\n2\n" }, { "Item.csv", "id\n3\n" } };
             server.Body = (path, n) => path == "Goods.csv" && n == 1 ? null : Encoding.UTF8.GetBytes(path == "Item.csv" && n == 1 ? "broken" : body[path]);
@@ -73,7 +73,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D1_EmptyListCallsBackAtOnceAndADownloadingFileIsSkipped()
+        public void EmptyListCallsBackAtOnceAndADownloadingFileIsSkipped()
         {
             int empty = 0, calls = 0;
             AssetUpdateManager.Instance.DownloadFiles(new List<ConfigFileInfo>(), () => empty++);
@@ -88,7 +88,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D2_FilesComeInSlotsWithRisingProgress()
+        public void FilesComeInSlotsWithRisingProgress()
         {
             server.DelayMs = 100;
             List<CompressedAssetFileInfo> files = Enumerable.Range(1, 5).Select(i => Serve(Gun, "gun_" + i + ".bundle", new string('x', 1000 * i))).ToList();
@@ -105,7 +105,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D2_FailureOrTimeoutEndsFalseAndClearCoroutineStops()
+        public void FailureOrTimeoutEndsFalseAndClearCoroutineStops()
         {
             var files = new[] { Serve(Gun, "gun_1.bundle", "x"), Serve(Gun, "gun_2.bundle", "y"), Serve(Gun, "gun_3.bundle", "z") };
             File.Delete(server.Root + "/gun_3.bundle");
@@ -128,7 +128,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D3_LocalPathsStayInTheirFolder()
+        public void LocalPathsStayInTheirFolder()
         {
             Assert.Equal(root + "/Cfg/Shop.csv", new ConfigFileInfo { Name = "Shop.csv" }.LocalPath);
             Assert.Equal(root + "/Cfg/ClientRsInfoCfg.csv", new RsInfoCfgFileInfo { Name = "ClientRsInfoCfg.csv" }.LocalPath);
@@ -140,7 +140,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D4_SceneTableAndPrefabWithDependencyThenCache()
+        public void SceneTableAndPrefabWithDependencyThenCache()
         {
             Fetch(Scene, "prison.bundle");
             Fetch(Actor, "monster_common.bundle", "monster_guard.bundle");
@@ -163,7 +163,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D4_QueuedLoadsRunFromFixedUpdate()
+        public void QueuedLoadsRunFromFixedUpdate()
         {
             Fetch(Dressup, "PM_body1.bundle");
             Fetch(Gun, "gun_1002.bundle");
@@ -181,7 +181,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D4_CommonPartsFailedLoadAndShaders()
+        public void CommonPartsFailedLoadAndShaders()
         {
             SystemInfo.graphicsMemorySize = 64;
             QualityManager.Init();
@@ -209,7 +209,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D5_OnlyANewVersionOnAPlayerCopies()
+        public void OnlyANewVersionOnAPlayerCopies()
         {
             Package(("Csv/Monster.bundle", "AssetBundle text Monster\nid\n1\n"), ("Cfg/Shop.csv", "id\n2\n"));
             Application.platform = RuntimePlatform.WindowsEditor;

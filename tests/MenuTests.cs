@@ -160,7 +160,6 @@ namespace Tests
 
         FlashSaleData FlashSale() => player.ShopData.FlashSaleData = new FlashSaleData { StartTime = data.GetCurrentSeverTime() - HelperUtil.flashSaleDay };
 
-        // U9
         [Fact]
         public void RewardCellsBagWarningAndOkCallsBackBeforeRareDialog()
         {
@@ -188,7 +187,6 @@ namespace Tests
             NoErrors();
         }
 
-        // U10
         VipItem Vip(int day)
         {
             VipItem item = Widget<VipItem>("vip" + day);
@@ -222,7 +220,6 @@ namespace Tests
             NoErrors();
         }
 
-        // U11
         FlashSaleItem Flash(int index)
         {
             FlashSaleItem item = Widget<FlashSaleItem>("flash" + index);
@@ -261,7 +258,6 @@ namespace Tests
             NoErrors();
         }
 
-        // U12
         ShopSaleItem Sale(ShopItemData goods)
         {
             ShopSaleItem cell = Widget<ShopSaleItem>("sale");
@@ -303,7 +299,6 @@ namespace Tests
             NoErrors();
         }
 
-        // U13
         TreasureMenu Treasure()
         {
             gm.SetActiveMenu(E_MenuType.TreasureMenu);
@@ -367,7 +362,6 @@ namespace Tests
             Assert.False(lit());
         }
 
-        // U14
         WeaponUpgradeMenu Weapons(E_WeaponType tab)
         {
             gm.SetActiveMenu(E_MenuType.WeaponUpgradeMenu, (int)tab);
@@ -493,7 +487,6 @@ namespace Tests
             Assert.Equal("01", Shown(header.skinView, header.weaponView));
         }
 
-        // U15
         [Fact]
         public void BagHeaderTabAndFlaggedItemDot()
         {
@@ -508,7 +501,6 @@ namespace Tests
             NoErrors();
         }
 
-        // C8
         /// <summary>0.6 s, ending on a poll: whether the point (and the pulse) shows.</summary>
         bool Pulse()
         {
