@@ -55,7 +55,7 @@ namespace _Scripts.UI
             {
                 // Copy the loop variable so each delegate keeps its own button index instead of
                 // sharing the final value of i.
-                int tempStar = i;
+                int buttonIndex = i;
                 buttonArry[i].onClick.Add(new EventDelegate(delegate()
                     {
                         AudioManager.instance.play(AudioManager.AUDIO_TYPE.UI_button);
@@ -67,7 +67,7 @@ namespace _Scripts.UI
                             return;
                         }
                         int csvIndex = 0;
-                        if (tempStar < 2)
+                        if (buttonIndex < 2)
                         {
                             csvIndex = 0;
                         }
@@ -75,17 +75,17 @@ namespace _Scripts.UI
                         {
                             csvIndex = 1;
                         }
-                        // Slot 1 + tempStar % 2 picks the single or ten-draw amount. For example,
+                        // Slot 1 + buttonIndex % 2 picks the single or ten-draw amount. For example,
                         // button 3 gives csvIndex 1 and reads itemNeed[2], the ten-draw key count
                         // of the second chest.
-                        ItemData needData = new ItemData { Id = treaData[csvIndex].itemNeed[0], Num = treaData[csvIndex].itemNeed[1 + tempStar % 2]};
+                        ItemData needData = new ItemData { Id = treaData[csvIndex].itemNeed[0], Num = treaData[csvIndex].itemNeed[1 + buttonIndex % 2]};
                         // Keys are always tried first. Currency is only considered when the keys
                         // are short, and a key draw never reports the boot camp mission progress.
                         if (Global.Get<GoodsDataManager>().IsEnough(needData))
                         {
                             if (csvIndex == 0)
                             {
-                                if (tempStar == 0)
+                                if (buttonIndex == 0)
                                 {
                                     FlurryManager.coinKeyDrawOnce();
                                 }
@@ -96,7 +96,7 @@ namespace _Scripts.UI
                             }
                             else if (csvIndex == 1)
                             {
-                                if (tempStar == 2)
+                                if (buttonIndex == 2)
                                 {
                                     FlurryManager.goldKeyDrawOnce();
                                 }
@@ -105,19 +105,19 @@ namespace _Scripts.UI
                                     FlurryManager.goldKeyDrawTenth();
                                 }
                             }
-                            // tempStar, not csvIndex, goes to the server, so the server gets the
+                            // buttonIndex, not csvIndex, goes to the server, so the server gets the
                             // full 0-3 button index.
-                            Global.Get<UploaderManager>().sendAddTreasure(tempStar);
+                            Global.Get<UploaderManager>().sendAddTreasure(buttonIndex);
                         
                             return;
                         }
                         // Currency fallback uses the same slot rule as the key cost above.
-                        ItemData needDataCurrency = new ItemData { Id = treaData[csvIndex].currencyNeed[0], Num = treaData[csvIndex].currencyNeed[1 + tempStar % 2]};
+                        ItemData needDataCurrency = new ItemData { Id = treaData[csvIndex].currencyNeed[0], Num = treaData[csvIndex].currencyNeed[1 + buttonIndex % 2]};
                         if (Global.Get<GoodsDataManager>().IsEnough(needDataCurrency))
                         {
                             if (csvIndex == 0)
                             {
-                                if (tempStar == 0)
+                                if (buttonIndex == 0)
                                 {
                                     FlurryManager.coinDrawOnce();
                                     // Mission 8 counts draws from the first chest and mission 10
@@ -137,7 +137,7 @@ namespace _Scripts.UI
                             }
                             else if (csvIndex == 1)
                             {
-                                if (tempStar == 2)
+                                if (buttonIndex == 2)
                                 {
                                     FlurryManager.goldDrawOnce();
                                     Global.Get<UploaderManager>().
@@ -154,14 +154,14 @@ namespace _Scripts.UI
                                 }
                             }
                             Global.Get<UploaderManager>().
-                                sendAddTreasure(tempStar);
+                                sendAddTreasure(buttonIndex);
                             return;
                         }
 
                         // Reached only when both keys and currency are short. Only the currency
                         // shortfall is shown.
                         UiRoot.Get().gameManager.ShowNotEnough(needDataCurrency);
-                        return;;
+                        return;
                     }
                 )
                     );
@@ -169,11 +169,11 @@ namespace _Scripts.UI
             manager = UiRoot.Get().gameManager;
             for (int i = 0; i < 2; i++)
             {
-                int tempStar = i;
+                int chestIndex = i;
                 infoArry[i].onClick.Add(new EventDelegate(delegate()
                 {
                     // The info buttons pass only the chest index 0 or 1, not the draw size.
-                    manager.ShowDialogOpenTreasureInfo( tempStar);
+                    manager.ShowDialogOpenTreasureInfo( chestIndex);
                 
                 })
                                         );
@@ -213,16 +213,16 @@ namespace _Scripts.UI
         {
             for (int i = 0; i < 2; i++)
             {
-                long tempGold = Global.Get<GoodsDataManager>().GetGoodsNumById(treaData[i].itemNeed[0]);
+                long keyCount = Global.Get<GoodsDataManager>().GetGoodsNumById(treaData[i].itemNeed[0]);
                 for (int j = 0; j < 2; j++)
                 {
                     // Label index is chest * 2 + size, which matches the button index order.
                     int index = i * 2 + j;
-                    if (tempGold >= treaData[i].itemNeed[1 + j])
+                    if (keyCount >= treaData[i].itemNeed[1 + j])
                     {
                         InventoryCsv.SetSmallIcon(spriteArry[index], treaData[i].itemNeed[0]);
                         spriteArry[index].MakePixelPerfect();
-                        labelArry[index].text = tempGold + "/" + treaData[i].itemNeed[1 + j];
+                        labelArry[index].text = keyCount + "/" + treaData[i].itemNeed[1 + j];
                     }
                     else
                     {
