@@ -74,12 +74,12 @@ namespace _Scripts.UI
             weaponPrefab = Global.Get<ResourceManager>().getUIItem("WeaponItem");
             iconPrefab = Global.Get<ResourceManager>().getUIItem("WeaponIcon");
             levelPrefab = Global.Get<ResourceManager>().getUIItem("LevelItem");
-            GameObject obj = Instantiate(levelPrefab) as GameObject;
-            obj.transform.parent = levelRoot;
-            obj.transform.localPosition = Vector3.zero;
-            obj.transform.localRotation = Quaternion.identity;
-            obj.transform.localScale = Vector3.one;
-            levelItem = obj.GetComponent<LevelItem>();
+            GameObject levelObj = Instantiate(levelPrefab) as GameObject;
+            levelObj.transform.parent = levelRoot;
+            levelObj.transform.localPosition = Vector3.zero;
+            levelObj.transform.localRotation = Quaternion.identity;
+            levelObj.transform.localScale = Vector3.one;
+            levelItem = levelObj.GetComponent<LevelItem>();
 
 
             manager = Global.Get<WeaponDataManager>();
@@ -105,11 +105,11 @@ namespace _Scripts.UI
                         int sten = Global.Get<DataManager>().Weapons[CurrentId].Strengthen;
                         int allChipNum = InventoryCsv.GetWeaponChipMaxNum(CurrentId, level);
                         int currentChipNum = Global.Get<WeaponDataManager>().GetWeaponChip(CurrentId);
-                        if (level < 10)
+                        if (level < WeaponDataManager.MaxLevel)
                         {
                             // Below level 10, strengthening must reach 10 before the next upgrade.
                             // This is checked before fragments.
-                            if (sten < 10)
+                            if (sten < WeaponDataManager.MaxLevel)
                             {
                                 UiRoot.Get().gameManager.ShowDialogNeedSten(ShowSten);
                             }
@@ -287,7 +287,7 @@ namespace _Scripts.UI
             {
                 int labelNum = InventoryCsv.GetWeaponProp(id, level, strengthen, i);
                 // Bar maximum is the same stat at strengthen 10 for the current level.
-                int maxLabelNum = InventoryCsv.GetWeaponProp(id, level, 10, i);
+                int maxLabelNum = InventoryCsv.GetWeaponProp(id, level, WeaponDataManager.MaxLevel, i);
                 int addNum = InventoryCsv.GetWeaponProp(id, level, strengthen + 1, i) - labelNum;
                 if (labelNum > 0)
                 {
@@ -326,7 +326,7 @@ namespace _Scripts.UI
             }else
             {
                 int level = manager.GetWeaponLevel(id);
-                aimIcon = InventoryCsv.GetWeaponSkillIcon(id, 10);
+                aimIcon = InventoryCsv.GetWeaponSkillIcon(id, WeaponDataManager.MaxLevel);
                 currentIcon = InventoryCsv.GetWeaponSkillIcon(id, level);
                 for (int i = 0; i < IconNum; i++)
                 {
@@ -443,10 +443,10 @@ namespace _Scripts.UI
             {
                 
                 buttonBuy.gameObject.SetActive(true);
-                ItemData tempData = InventoryCsv.GetWeaponPrice(CurrentId);
+                ItemData price = InventoryCsv.GetWeaponPrice(CurrentId);
                 buyPriceIcon.spriteName =
-                    ShopCsv.GetPriceSpriteName(tempData.Id);
-                buyPriceLabel.text = tempData.Num.ToString();
+                    ShopCsv.GetPriceSpriteName(price.Id);
+                buyPriceLabel.text = price.Num.ToString();
 
                     buttonUpgrade.gameObject.SetActive(false);
                     buttonUpgradeUnclick.gameObject.SetActive(false);
@@ -488,11 +488,11 @@ namespace _Scripts.UI
         /// Returns 0 when the id is not in the list, so a missing current weapon falls back to the
         /// first entry.
         /// </summary>
-        int Find(int x)
+        int Find(int weaponId)
         {
             for (int i = 0; i < list.Count; i++)
             {
-                if (list[i] == x)
+                if (list[i] == weaponId)
                 {
                     return i;
                 }
@@ -673,11 +673,11 @@ namespace _Scripts.UI
             {
                 return false;
             }
-            List<int> tempList = InventoryCsv.GetWeaponArry(index);
-            WeaponDataManager w = Global.Get<WeaponDataManager>();
-            for (int i = 0; i < tempList.Count; i ++ )
+            List<int> weapons = InventoryCsv.GetWeaponArry(index);
+            WeaponDataManager weaponData = Global.Get<WeaponDataManager>();
+            for (int i = 0; i < weapons.Count; i ++ )
             {
-                if (w.CanSten(tempList[i]) || w.CanUpgrade(tempList[i]) || w.HaveNewSkin(tempList[i]))
+                if (weaponData.CanSten(weapons[i]) || weaponData.CanUpgrade(weapons[i]) || weaponData.HaveNewSkin(weapons[i]))
                 {
                     return true;
                 }
