@@ -58,24 +58,24 @@ namespace _Scripts.UI
             // Fixed at four to match iconName; RedPoint needs at least four entries.
             for (int i = 0; i < 4; i++)
             {
-                bool flag = false;
+                bool showPoint = false;
                 // Only the first tab can light its dot; tabs 1 to 3 always turn theirs off.
                 if (i == 0)
                 {
                     //监测
-                    Dictionary<int, Net.Protobuf.ItemData> TempItems = Global.Get<Manager.DataManager>().Items;
-                    foreach (var key in TempItems.Keys)
+                    Dictionary<int, Net.Protobuf.ItemData> items = Global.Get<Manager.DataManager>().Items;
+                    foreach (var key in items.Keys)
                     {
                         // Lit when any held item with a positive count is marked for showing a
                         // dot.
-                        if (TempItems[key].Num > 0 && CsvDataUtil.InventoryCsv.ItemShowPoint(key))
+                        if (items[key].Num > 0 && CsvDataUtil.InventoryCsv.ItemShowPoint(key))
                         {
-                            flag = true;
+                            showPoint = true;
                             break;
                         }
                     }
                 }
-                RedPoint[i].SetActive(flag);
+                RedPoint[i].SetActive(showPoint);
             }
         }
     }
