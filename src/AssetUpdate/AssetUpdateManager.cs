@@ -119,18 +119,18 @@ namespace AssetUpdate
 
         private void DownloadFileOver(ConfigFileInfo fileInfo)
         {
-            bool flag = true;
+            bool allUpdated = true;
             fileInfo.Updated = true;
             for (int i = 0; i < configFilesNeedDownload.Count; i = i + 1)
             {
                 if (!configFilesNeedDownload[i].Updated)
                 {
-                    flag = false;
+                    allUpdated = false;
                     break;
                 }
             }
 
-            if (flag && downloadFileSuccessCallback != null)
+            if (allUpdated && downloadFileSuccessCallback != null)
             {
                 downloadFileSuccessCallback();
             }
@@ -212,8 +212,7 @@ namespace AssetUpdate
             
             for (int i = MaxThreadCount - mCurDownloadingInfo.Count; i > 0; i--)
             {
-                DownloadingFileInfo tempInfo = new DownloadingFileInfo();
-                mCurDownloadingInfo.Add(tempInfo);
+                mCurDownloadingInfo.Add(new DownloadingFileInfo());
             }
 
             for (int i = 0; i < mCurDownloadingInfo.Count; i++)

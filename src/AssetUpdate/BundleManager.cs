@@ -133,11 +133,11 @@ public class BundleManager
                     if (null != www.assetBundle)
                     {
                         www.assetBundle.LoadAll();    
-                        TextAsset t = www.assetBundle.mainAsset as TextAsset;
+                        TextAsset csvText = www.assetBundle.mainAsset as TextAsset;
                         csvName = csvName.Replace(".bundle", string.Empty);
-                        if (t != null)
+                        if (csvText != null)
                         {
-                            Global.Get<ResourceManager>().ReloadCsv(csvName, t);
+                            Global.Get<ResourceManager>().ReloadCsv(csvName, csvText);
                             isCsvChange = true;
                         }
                         www.assetBundle.Unload(true);
@@ -297,25 +297,25 @@ public class BundleManager
 	
 	private static bool CanAddResMap(AssetUpdate.E_FileType type, string name)
 	{
-		bool b = false;
+		bool canAdd = false;
         switch (type)
         {
             case AssetUpdate.E_FileType.Actor:
                 if (!Global.Get<ResourceManager>().Actors.ContainsKey(name))
                 {
-                    b = true;
+                    canAdd = true;
                 }
                 break;
             case AssetUpdate.E_FileType.Dressup:
                 if (!Global.Get<ResourceManager>().DressUps.ContainsKey(name))
                 {
-                    b = true;
+                    canAdd = true;
                 }
                 break;
             case AssetUpdate.E_FileType.Gun:
                 if (!Global.Get<ResourceManager>().Guns.ContainsKey(name))
                 {
-                    b = true;
+                    canAdd = true;
                 }
                 break;
 
@@ -323,7 +323,7 @@ public class BundleManager
                 break;
         }
 
-		return b;
+		return canAdd;
 	}
 
     private static GameObject GetResMap(AssetUpdate.E_FileType type, string name)
@@ -376,10 +376,10 @@ public class BundleManager
             string shaderName = mat.shader.name;
             if (!string.IsNullOrEmpty(shaderName))
             {
-                Shader s = Shader.Find(shaderName);
-                if (s != null)
+                Shader shader = Shader.Find(shaderName);
+                if (shader != null)
                 {
-                    mat.shader = s;
+                    mat.shader = shader;
                 }
             }
         }
@@ -492,8 +492,8 @@ namespace AssetUpdate
             {
                 return;
             }
-            string s = System.Text.Encoding.Default.GetString(fileInfo.content);
-            relativePaths = s.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            string fileList = System.Text.Encoding.Default.GetString(fileInfo.content);
+            relativePaths = fileList.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             loadFileCoroutine = LoadFiles();
             loadFileCoroutine.MoveNext();
         }
