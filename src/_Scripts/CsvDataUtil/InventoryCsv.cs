@@ -284,7 +284,7 @@ namespace _Scripts.CsvDataUtil
         /// True when the weapon shows no bullet label (its bulletName is "none", or it is unknown);
         /// the menu hides the label on true.
         /// </summary>
-        public static bool IsWeaponHaveBullet(int id)
+        public static bool IsWeaponWithoutBullet(int id)
         {
             Weapon row = GetWeapon(id);
             return row == null || row.bulletName == null || row.bulletName == none;

@@ -373,8 +373,7 @@ namespace _Scripts.UI
             CurrentIndex = index;
             CurrentId = id;
 			labelName.text = InventoryCsv.GetWeaponName(id);
-            // The bullet label is shown only when IsWeaponHaveBullet is false.
-            if (InventoryCsv.IsWeaponHaveBullet(id))
+            if (InventoryCsv.IsWeaponWithoutBullet(id))
             {
                 labelBullet.gameObject.SetActive(false);
             }
